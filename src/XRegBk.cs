@@ -1,0 +1,134 @@
+using System.Collections;
+using System.Drawing;
+
+namespace Pair_ELNERO
+{
+    /// <summary>
+    /// Background panel for the registration screen. It steps a directive code per
+    /// directive_time_run call and gathers rectangles to redraw later.
+    /// </summary>
+    public class XRegBk : BObject
+    {
+        //初期設定
+        public const int XREGBK_FRAME_X_INIT = 0;
+        public const int XREGBK_FRAME_Y_INIT = 0;
+        public const int XREGBK_FRAME_W_INIT = 178;
+        public const int XREGBK_FRAME_H_INIT = 180;
+
+        //指示子-------------------------------------------
+        //指示子-未使用
+        public const int SELF_STATUS_INIT = 10;
+        //指示子-イメージ指示子
+        public const int IMAGE_SEQ_ACT_01 = 1;
+        //1つ目の指示子----（共通）--------------------------------
+        public const int DIRECTIVE_INIT = 10;
+        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 99;
+
+
+        //recover用リスト
+        private ArrayList recover_arrlist;
+
+        // コンストラクタ
+        public XRegBk(int x, int y, int w, int h)
+        {
+            //Bk用オブジェクトの初期化
+
+            //（引数付きで作成された場合のみ）サイズを指定
+            frame_xy_set(x, y);
+            frame_wh_set(w, h);
+            //状態指示子-------------
+            self_status_set(0);
+            image_seq_set(0);
+            sound_seq_set(0);
+            recover_arrlist = new ArrayList();
+            //1つめの指示子の初期化---------
+            directive_set(0);
+            directive_time_set(0);
+        }
+
+        /*指示通りに動かす*/
+        public void directive_time_run()
+        {
+            // All fields are loaded here and stored together at the end. Setting directive to 0 in
+            // one branch keeps later checks in this call from matching.
+            int self_status = self_status_get();
+            int image_seq = image_seq_get();
+            int sound_seq = sound_seq_get();
+
+            ////----1つめの指示---------------
+            int directive = directive_get();
+            int directive_time = directive_time_get();
+            // The increment comes before the switch, so a directive set with time 0 completes on
+            // the following call. Case 0 only matches a stored time of -1. Larger start times stay
+            // in default and never finish.
+            directive_time++;
+            //------------------------------
+            if (directive == 0)
+            {
+                // Directive 0 clears image and sound every call but keeps last_image_seq for
+                // recovery.
+                image_seq = 0;
+                sound_seq = 0;
+            }
+
+
+            if (directive == DIRECTIVE_INIT)
+            {
+                switch (directive_time)
+                {
+                    case 0:
+                    case 1:
+                        //状態指示子
+                        self_status = SELF_STATUS_INIT;
+                        image_seq = IMAGE_SEQ_ACT_01;
+                        sound_seq = 0;
+
+                        // Stored for DIRECTIVE_RECOVER_LAST_IMAGE to restore later.
+                        last_image_seq_set(image_seq);//以前に上書きされている場合の復帰用
+                        //終わり
+                        directive = 0;
+                        directive_time = 0;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            if (directive == DIRECTIVE_RECOVER_LAST_IMAGE)
+            {
+                switch (directive_time)
+                {
+                    case 0:
+                    case 1:
+                        //状態指示子-----
+                        image_seq = last_image_seq_get();
+                        sound_seq = 0;
+                        last_image_seq_set(image_seq);//以前に上書きされている場合の復帰用
+                        //終わり
+                        directive = 0;
+                        directive_time = 0;
+                        break;
+                    default:
+                        break;
+                }
+            }
+
+            self_status_set(self_status);
+            image_seq_set(image_seq);
+            sound_seq_set(sound_seq);
+            directive_set(directive);
+            directive_time_set(directive_time);
+        }
+
+
+        /// <summary>
+        /// Exposes the internal list directly, not a copy. Boxed Rectangle entries may repeat.
+        /// </summary>
+        public ArrayList recover_arrlist_get()
+        { return recover_arrlist; }
+        public void recover_arrlist_set(Rectangle rect)
+        { recover_arrlist.Add(rect); }
+        public void recover_arrlist_clear()
+        { recover_arrlist.Clear(); }
+
+    }
+}
