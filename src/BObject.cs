@@ -10,6 +10,12 @@ public class BObject {
         public const int   DIRECTIVE_NULL          =  0  ;
 	public const int   DIRECTIVE_TIME_ZERO     =  0;
         public const int   DIRECTIVE_TIME_START    =  1;
+        public const int   DIRECTIVE_TIME_NULL     =  0;
+        public const int   DIRECTIVE_TIME_01       =  1;
+        public const int   DIRECTIVE_TIME_02       =  2;
+        public const int   DIRECTIVE_TIME_03       =  3;
+        public const int   DIRECTIVE_TIME_04       =  4;
+        public const int   DIRECTIVE_TIME_20       =  20;
  
         private int frame_x  ; 
         private int frame_y  ; 
