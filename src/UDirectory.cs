@@ -20,9 +20,9 @@ namespace Pair_ELNERO
             //文件目录：
             app_directory = System.IO.Path.GetDirectoryName(app_full_filepath);
 
-            if (!app_directory.EndsWith(@"\"))
+            if (!app_directory.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
             {
-                app_directory+=@"\";
+                app_directory+=System.IO.Path.DirectorySeparatorChar;
             }
 
 

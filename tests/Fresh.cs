@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using System.Reflection;
 using NUnit.Framework;
 
 namespace Pair_ELNERO.Tests
 {
     /// <summary>
-    /// Gives each test a registry file of its own (the coredll stand-in reads COREDLL_REGISTRY).
+    /// Gives each test a registry file of its own (the coredll stand-in reads COREDLL_REGISTRY),
+    /// and reaches the forms' private parts as the timer and the user would.
     /// </summary>
     public class Fresh
     {
@@ -23,6 +25,25 @@ namespace Pair_ELNERO.Tests
         public void DropRegistry()
         {
             File.Delete(registry_file);
+        }
+
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        protected static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Any).GetValue(owner);
+        }
+
+        protected static object Call(object owner, string method, params object[] args)
+        {
+            return owner.GetType().GetMethod(method, Any).Invoke(owner, args);
+        }
+
+        /// <summary>Runs the form's timer handler, as its 1 ms timer would.</summary>
+        protected static void Tick(object form, int times)
+        {
+            for (int i = 0; i < times; i++)
+                Call(form, "timer_ani_Tick", null, EventArgs.Empty);
         }
 
         /// <summary>Stores a value as the program does, under one of its own key paths.</summary>
