@@ -450,13 +450,12 @@ namespace Pair_ELNERO
 		}
 		/// <summary>
 		/// Closing the menu, or choosing the left soft key, lowers the play count, commits it and
-		/// exits the application.
+		/// exits the application: the menu is the main form, so its closing ends Application.Run.
 		/// </summary>
 		private void PAIR20_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			this.sysregistry.PlayTimesReduce();
 			this.sysregistry.sysregistery_commit();
-			Application.Exit();
 		}
 
 		private void timer_ani_Tick(object sender, System.EventArgs e)
@@ -467,9 +466,7 @@ namespace Pair_ELNERO
 
 		private void mnuL_Click(object sender, System.EventArgs e)
 		{
-			this.sysregistry.PlayTimesReduce();
-			this.sysregistry.sysregistery_commit();
-			Application.Exit();
+			this.Close();
 		}
 
 		/// <summary>
