@@ -18,6 +18,7 @@ namespace Pair_ELNERO.Tests
             once = delegate { Application.Idle -= once; leave(menu); };
             Application.Idle += once;
             Application.Run(menu);
+            menu.control_end();
         }
 
         [Test]

@@ -7,7 +7,7 @@ namespace Pair_ELNERO.Tests
     /// Rules of the program's units that need no screen.
     /// </summary>
     [TestFixture]
-    public class RuleTests
+    public class RuleTests : Fresh
     {
         [Test]
         public void Deal_GivesEvenCountsAtEveryLevel_AndKeepsBonusPairs()
@@ -55,6 +55,37 @@ namespace Pair_ELNERO.Tests
             Assert.AreEqual(XMainSele.SELF_STATUS_SELE, sele.self_status_get());
             sele.directive_time_run();
             Assert.AreEqual(XMainSele.SELF_STATUS_KEEP, sele.self_status_get());
+        }
+
+        [Test]
+        public void ExtraBonus_SumsTenthsOfTimeLeftHitRateAndComboRate()
+        {
+            GameMaster master = new GameMaster();
+            Assert.AreEqual((15 + 8 + 1) * 100, master.extrabonus(50, 85, 12));
+            Assert.AreEqual((-5 + 10 + 0) * 100, master.extrabonus(250, 100, 0));
+        }
+
+        [Test]
+        public void TimeBand_ShrinksOnePixelPer50Ticks_AndFinishes()
+        {
+            XTimeBand band = new XTimeBand(17, 1, 2, 11);
+            band.leveltime_max_set_bylevel(1);
+            band.directive_receive(XTimeBand.DIRECTIVE_COUNTDOWN);
+            for (int i = 0; i < 50; i++) band.directive_time_run();
+            Assert.AreEqual(1, band.frame_w_get());
+            Assert.AreEqual(XTimeBand.SELF_STATUS_COUNTDOWN, band.self_status_get());
+            for (int i = 0; i < 50; i++) band.directive_time_run();
+            Assert.AreEqual(0, band.self_status_get());
+            Assert.AreEqual(0, band.directive_get());
+            Assert.AreEqual(100, band.elapsed_time_get());
+        }
+
+        [Test]
+        public void CheckActive_RefusesAnEmptyOwnerOrCode()
+        {
+            SysRegistry sys = new SysRegistry();
+            Assert.IsFalse(sys.CheckActive("", "12345"));
+            Assert.IsFalse(sys.CheckActive("Jane Doe", ""));
         }
     }
 }

@@ -27,6 +27,7 @@ namespace Pair_ELNERO.Tests
                 Bitmap frame = Get<UGraphic>(menu, "ugxoff").bmp_off_get();
                 for (int entry = 0; entry < 5; entry++)
                     Assert.IsTrue(HasInk(frame, new Rectangle(75, 63 + entry * 19, 60, 14)), "caption " + (entry + 1));
+                menu.control_end();
             }
         }
 
