@@ -46,6 +46,13 @@ namespace Pair_ELNERO.Tests
                 Call(form, "timer_ani_Tick", null, EventArgs.Empty);
         }
 
+        /// <summary>Presses a key as the form's KeyDown handler keeps it, and lets it act.</summary>
+        protected static void Press(object form, System.Windows.Forms.Keys key)
+        {
+            form.GetType().GetField("keyboard", Any).SetValue(form, new System.Windows.Forms.KeyEventArgs(key));
+            Tick(form, 2);
+        }
+
         /// <summary>Stores a value as the program does, under one of its own key paths.</summary>
         protected static void Store(string subkey, string name, string value)
         {

@@ -37,20 +37,13 @@ namespace Pair_ELNERO.Tests
         private XUnit[] Units { get { return Unit<XUnit[]>("xunit"); } }
         private XPad[] Pads { get { return Unit<XPad[]>("xpad"); } }
 
-        private void Press(Keys key)
-        {
-            typeof(PAIR00).GetField("keyboard", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(game, new KeyEventArgs(key));
-            Tick(game, 2);
-        }
-
         /// <summary>Moves the aim to the pad with the arrow keys and opens it with Enter.</summary>
         private void Open(int pad)
         {
             XAim aim = Unit<XAim>("xaim");
-            while (aim.aim_at_xpad_get() % 7 != pad % 7) Press(Keys.Right);
-            while (aim.aim_at_xpad_get() / 7 != pad / 7) Press(Keys.Down);
-            Press(Keys.Enter);
+            while (aim.aim_at_xpad_get() % 7 != pad % 7) Press(game, Keys.Right);
+            while (aim.aim_at_xpad_get() / 7 != pad / 7) Press(game, Keys.Down);
+            Press(game, Keys.Enter);
             Tick(game, 6);
         }
 

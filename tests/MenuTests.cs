@@ -21,13 +21,6 @@ namespace Pair_ELNERO.Tests
             menu = null;
         }
 
-        private void Press(Keys key)
-        {
-            typeof(PAIR20).GetField("keyboard", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .SetValue(menu, new KeyEventArgs(key));
-            Tick(menu, 2);
-        }
-
         /// <summary>Chooses a menu entry (1..5); drive gets the screen that opens and must close it.</summary>
         private void Choose(int entry, Action<Form> drive)
         {
@@ -38,7 +31,7 @@ namespace Pair_ELNERO.Tests
                 Tick(menu, 2);
             }
             while (Get<XMainSele>(menu, "xmainsele").sele_at_xmaincaption_get() != entry)
-                Press(Keys.Down);
+                Press(menu, Keys.Down);
             bool opened = false;
             Exception failed = null;
             EventHandler once = null;
@@ -52,7 +45,7 @@ namespace Pair_ELNERO.Tests
                 finally { if (screen != menu) screen.Close(); }
             };
             Application.Idle += once;
-            Press(Keys.Enter);
+            Press(menu, Keys.Enter);
             Assert.IsTrue(opened, "a screen opened for entry " + entry);
             if (failed != null) throw failed;
         }
