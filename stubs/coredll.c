@@ -98,6 +98,15 @@ static int find_key(const char *path)
     return -1;
 }
 
+/* Appends the key's "[path]" header and answers its line index. */
+static int add_key(const char *path)
+{
+    char header[MAX_LINE + 2];
+    snprintf(header, sizeof header, "[%s]", path);
+    insert_line(line_count, header);
+    return line_count - 1;
+}
+
 /* The line index of the value "name=" in the key whose header is at line key, or -1. */
 static int find_value(int key, const char *name)
 {
@@ -177,9 +186,7 @@ int RegCreateKeyEx(uint32_t hKey, const char *lpSubKey, int lpReserved, const ch
     if (find_key(path) >= 0) {
         *lpdwDisposition = REG_OPENED_EXISTING_KEY;
     } else {
-        char header[MAX_LINE + 2];
-        snprintf(header, sizeof header, "[%s]", path);
-        insert_line(line_count, header);
+        add_key(path);
         save();
         *lpdwDisposition = REG_CREATED_NEW_KEY;
     }
@@ -226,12 +233,8 @@ int RegSetValueExW(uint32_t hKey, const char *lpValueName, int lpReserved, int d
     sprintf(line, "%s=%s", name, text);
     load();
     key = find_key(path);
-    if (key < 0) {
-        char header[MAX_LINE + 2];
-        snprintf(header, sizeof header, "[%s]", path);
-        insert_line(line_count, header);
-        key = line_count - 1;
-    }
+    if (key < 0)
+        key = add_key(path);
     value = find_value(key, name);
     if (value >= 0) {
         free(lines[value]);
