@@ -93,6 +93,7 @@ namespace Pair_ELNERO {
 			this.mnuL.Click += new System.EventHandler(this.mnuL_Click);
 
 			this.mnuR.Text = "R";
+			this.mnuR.Click += new System.EventHandler(this.mnuR_Click);
 
 			this.timer_ani.Tick += new System.EventHandler(this.timer_ani_Tick);
 

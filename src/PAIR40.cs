@@ -132,6 +132,7 @@ namespace Pair_ELNERO
 			// mnuR
 			// 
 			this.mnuR.Text = "R";
+			this.mnuR.Click += new System.EventHandler(this.mnuR_Click);
 			// 
 			// timer_ani
 			// 

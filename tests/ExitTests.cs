@@ -25,7 +25,7 @@ namespace Pair_ELNERO.Tests
         public void LeavingTheMenu_EndsTheLoop_AndLowersThePlayCountByOne()
         {
             new SysRegistry();
-            RunMenu(delegate(PAIR20 menu) { Call(menu, "mnuL_Click", null, EventArgs.Empty); });
+            RunMenu(delegate(PAIR20 menu) { Get<MenuItem>(menu, "mnuL").PerformClick(); });
             Assert.AreEqual("29", new SysRegistry().Sys_Playtimes);
 
             RunMenu(delegate(PAIR20 menu) { Application.Exit(); });

@@ -76,7 +76,7 @@ namespace Pair_ELNERO.Tests
             Tick(game, 2);
         }
 
-        private void RightKey() { Call(game, "mnuR_Click", null, EventArgs.Empty); }
+        private void RightKey() { Get<MenuItem>(game, "mnuR").PerformClick(); }
 
         [Test]
         public void Arcade_MatchesScoresClearsStoresAndGoesOn_TimeUpRestartsAtLevelOne()

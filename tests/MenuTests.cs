@@ -21,7 +21,10 @@ namespace Pair_ELNERO.Tests
             menu = null;
         }
 
-        /// <summary>Chooses a menu entry (1..5); drive gets the screen that opens and must close it.</summary>
+        /// <summary>
+        /// Chooses a menu entry (1..5); drive gets the screen that opens and must close it with a soft
+        /// key, so that the screen's Closing has run before the fallback Close.
+        /// </summary>
         private void Choose(int entry, Action<Form> drive)
         {
             if (menu == null)
@@ -32,7 +35,7 @@ namespace Pair_ELNERO.Tests
             }
             while (Get<XMainSele>(menu, "xmainsele").sele_at_xmaincaption_get() != entry)
                 Press(menu, Keys.Down);
-            bool opened = false;
+            bool opened = false, closed = false;
             Exception failed = null;
             EventHandler once = null;
             once = delegate
@@ -40,7 +43,9 @@ namespace Pair_ELNERO.Tests
                 Application.Idle -= once;
                 opened = true;
                 Form screen = Application.OpenForms[Application.OpenForms.Count - 1];
-                try { Tick(screen, 3); drive(screen); }
+                bool closing = false;
+                screen.Closing += delegate { closing = true; };
+                try { Tick(screen, 3); drive(screen); closed = closing; }
                 catch (Exception e) { failed = e; }
                 finally { if (screen != menu) screen.Close(); }
             };
@@ -48,6 +53,7 @@ namespace Pair_ELNERO.Tests
             Press(menu, Keys.Enter);
             Assert.IsTrue(opened, "a screen opened for entry " + entry);
             if (failed != null) throw failed;
+            Assert.IsTrue(closed, "the soft key closed the screen of entry " + entry);
         }
 
         [Test]
@@ -62,7 +68,7 @@ namespace Pair_ELNERO.Tests
                 Assert.IsTrue(level.Enabled);
                 level.SelectedIndex = 3;
                 Get<ComboBox>(options, "cbSound").SelectedIndex = 1;
-                Call(options, "mnuR_Click", null, EventArgs.Empty);
+                Get<MenuItem>(options, "mnuR").PerformClick();
             });
             GameRegistry stored = new GameRegistry();
             Assert.AreEqual(new[] { "2", "4", "2" }, new[] { stored.Option_Mode, stored.Option_Level, stored.Option_Sound });
@@ -75,7 +81,7 @@ namespace Pair_ELNERO.Tests
                 Get<ComboBox>(options, "cbMode").SelectedIndex = 0;
                 Assert.AreEqual(0, Get<ComboBox>(options, "cbLevel").SelectedIndex);
                 Assert.IsFalse(Get<ComboBox>(options, "cbLevel").Enabled);
-                Call(options, "mnuL_Click", null, EventArgs.Empty);
+                Get<MenuItem>(options, "mnuL").PerformClick();
             });
             Assert.AreEqual("2", new GameRegistry().Option_Mode);
             Assert.AreEqual("4", new GameRegistry().Option_Level);
@@ -106,7 +112,7 @@ namespace Pair_ELNERO.Tests
                     Assert.AreNotEqual("null", Get<XHiscoreNum>(scores, "xhiscorenum_free_s" + level).last_num_unit_get());
                     Assert.AreEqual("null", Get<XHiscoreNum>(scores, "xhiscorenum_arcade_s" + level).last_num_unit_get());
                 }
-                Call(scores, "mnuL_Click", null, EventArgs.Empty);
+                Get<MenuItem>(scores, "mnuR").PerformClick();
             });
         }
 
@@ -121,7 +127,7 @@ namespace Pair_ELNERO.Tests
                 Assert.AreEqual(art.res_set.GetString("XHELPMENUCAPTION_01"), help.Text);
                 foreach (string key in new[] { "up", "down", "left", "right", "open", "t", "m", "s" })
                     Assert.AreNotEqual(0, Get<XHelpCaption>(help, "xhelpcaption_" + key).last_article_seq_get(), key);
-                Call(help, "mnuR_Click", null, EventArgs.Empty);
+                Get<MenuItem>(help, "mnuR").PerformClick();
             });
         }
 
@@ -139,7 +145,7 @@ namespace Pair_ELNERO.Tests
                 Assert.AreNotEqual("null", Get<XPlayTimes>(register, "xplaytimes").last_num_unit_get());
                 Assert.AreNotEqual(0, Get<XRegCaption>(register, "xregcaption_reg_no").last_article_seq_get());
                 Get<TextBox>(register, "tbActiveCode").Text = "12345";
-                Call(register, "mnuR_Click", null, EventArgs.Empty);
+                Get<MenuItem>(register, "mnuR").PerformClick();
             });
             Assert.AreEqual("", new SysRegistry().Sys_ActiveCode);
             Assert.AreEqual(SysRegistry.SYS_VERSION_TRIAL_EXCEED_NO, Get<SysRegistry>(menu, "sysregistry").Sys_Version);
@@ -153,7 +159,7 @@ namespace Pair_ELNERO.Tests
                 Choose(entry, delegate(Form screen)
                 {
                     Assert.IsInstanceOf<PAIR50>(screen, "entry " + entry);
-                    Call(screen, "mnuL_Click", null, EventArgs.Empty);
+                    Get<MenuItem>(screen, "mnuL").PerformClick();
                 });
         }
     }
