@@ -311,6 +311,7 @@ namespace Pair_ELNERO
 							break;
 					}
 				}
+				this.Focus();
 				control_start();
 			}
 		}

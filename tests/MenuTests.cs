@@ -54,6 +54,7 @@ namespace Pair_ELNERO.Tests
             Assert.IsTrue(opened, "a screen opened for entry " + entry);
             if (failed != null) throw failed;
             Assert.IsTrue(closed, "the soft key closed the screen of entry " + entry);
+            Assert.IsTrue(menu.Focused, "the menu has the keyboard again after entry " + entry);
         }
 
         [Test]
