@@ -35,7 +35,7 @@ namespace Pair_ELNERO.Tests
             }
             while (Get<XMainSele>(menu, "xmainsele").sele_at_xmaincaption_get() != entry)
                 Press(menu, Keys.Down);
-            bool opened = false, closed = false;
+            bool opened = false;
             Exception failed = null;
             EventHandler once = null;
             once = delegate
@@ -45,7 +45,12 @@ namespace Pair_ELNERO.Tests
                 Form screen = Application.OpenForms[Application.OpenForms.Count - 1];
                 bool closing = false;
                 screen.Closing += delegate { closing = true; };
-                try { Tick(screen, 3); drive(screen); closed = closing; }
+                try
+                {
+                    Tick(screen, 3);
+                    drive(screen);
+                    Assert.IsTrue(closing, "the soft key closed the screen of entry " + entry);
+                }
                 catch (Exception e) { failed = e; }
                 finally { if (screen != menu) screen.Close(); }
             };
@@ -53,7 +58,6 @@ namespace Pair_ELNERO.Tests
             Press(menu, Keys.Enter);
             Assert.IsTrue(opened, "a screen opened for entry " + entry);
             if (failed != null) throw failed;
-            Assert.IsTrue(closed, "the soft key closed the screen of entry " + entry);
             Assert.IsTrue(menu.Focused, "the menu has the keyboard again after entry " + entry);
         }
 
