@@ -11,12 +11,12 @@ namespace Pair_ELNERO
     {
         // Const Values
         // Full registry Path
-        public const string SUBKEYPATH_OPTION    = @"Software\\ElriVo\PAIR_ELNERO\Option";
+        public const string SUBKEYPATH_OPTION    = @"Software\ElriVo\PAIR_ELNERO\Option";
         /// <summary>
         /// Option and high score values live under separate subkeys, and each commit method opens
         /// only its own.
         /// </summary>
-        public const string SUBKEYPATH_HISCORE   = @"Software\\ElriVo\PAIR_ELNERO\Hiscore";
+        public const string SUBKEYPATH_HISCORE   = @"Software\ElriVo\PAIR_ELNERO\Hiscore";
 
         // Registry Key and Values
         public const string OPTION_MODE_KEY          = "Mode";

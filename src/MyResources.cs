@@ -659,6 +659,7 @@ namespace Pair_ELNERO
 		public const string	XREGCAPTION_02_KEYS		= "XREGCAPTION_02";
 		public const string	XREGCAPTION_03_KEYS		= "XREGCAPTION_03";
 		public const string	XREGCAPTION_04_KEYS		= "XREGCAPTION_04";
+		public const string	XREGCAPTION_05_KEYS		= "XREGCAPTION_05";
 		public const int	XREGCAPTION_NU_SEQ		= 0;
 		public const int	XREGCAPTION_01_SEQ		= 1;
 		public const int	XREGCAPTION_02_SEQ		= 2;
@@ -677,18 +678,19 @@ namespace Pair_ELNERO
 		/// </summary>
 		public XRegCaption_Article(System.Resources.ResourceSet res_set)
 		{
-			// Length comes from the five entries listed, _NU at 0 through _04 at 4.
+			// Length comes from the six entries listed, _NU at 0 through _05 at 5.
 			string_xregcaption = new string[] {
 				(string)res_set.GetObject(XREGCAPTION_NU_KEYS),
 				(string)res_set.GetObject(XREGCAPTION_01_KEYS),
 				(string)res_set.GetObject(XREGCAPTION_02_KEYS),
 				(string)res_set.GetObject(XREGCAPTION_03_KEYS),
-				(string)res_set.GetObject(XREGCAPTION_04_KEYS)};
+				(string)res_set.GetObject(XREGCAPTION_04_KEYS),
+				(string)res_set.GetObject(XREGCAPTION_05_KEYS)};
 		}
 		// •¶Žš‚Ì‹Lâ
 		public string article_xregcaption_get(int seq)
 		{
-			// The array holds five entries, so valid indexes run from 0 to 4; any other value
+			// The array holds six entries, so valid indexes run from 0 to 5; any other value
 			// throws IndexOutOfRangeException.
 			return string_xregcaption[seq];
 		}

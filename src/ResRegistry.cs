@@ -10,7 +10,7 @@ namespace Pair_ELNERO
     {
         // Const Values
         // Full registry Path
-        public const string SUBKEYPATH_RES       = @"Software\\ElriVo\PAIR_ELNERO\Resouce";
+        public const string SUBKEYPATH_RES       = @"Software\ElriVo\PAIR_ELNERO\Resouce";
 
         // Registry Key and Values
         public const string RES_LANG_KEY         = "Lang";

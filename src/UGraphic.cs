@@ -208,6 +208,7 @@ namespace Pair_ELNERO
             System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color);
             System.Drawing.Rectangle rect = new System.Drawing.Rectangle(x1,y1,x2,y2);
             gx_off.FillRectangle(brush, rect);
+            brush.Dispose();
         }
 
         /// <summary>

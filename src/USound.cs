@@ -40,6 +40,11 @@ namespace Pair_ELNERO
 		private byte [] soundBytes;
 
 		/// <summary>
+		/// Keeps soundBytes in place while the device plays it after the call has returned.
+		/// </summary>
+		private GCHandle soundPin;
+
+		/// <summary>
 		/// Win CE Play Sound API
 		/// </summary>
 		/// <param name="szSound"></param>
@@ -57,6 +62,12 @@ namespace Pair_ELNERO
 		{
 			soundBytes = new byte[soundStream.Length];
 			soundStream.Read (soundBytes, 0, (int)soundStream.Length);
+			soundPin = GCHandle.Alloc(soundBytes, GCHandleType.Pinned);
+		}
+
+		~USound()
+		{
+			if (soundPin.IsAllocated) soundPin.Free();
 		}
 	
 		public void Play()
@@ -66,9 +77,13 @@ namespace Pair_ELNERO
 	
 		public void Play(System.IO.Stream soundStream)
 		{
+			GCHandle lastPin = soundPin;
 			soundBytes = new byte[soundStream.Length];
 			soundStream.Read (soundBytes, 0, (int)soundStream.Length);
+			soundPin = GCHandle.Alloc(soundBytes, GCHandleType.Pinned);
 			WCE_PlaySoundBytes(soundBytes,System.IntPtr.Zero,(int)Flags.SND_ASYNC | (int)Flags.SND_MEMORY);
+			// The new sound has stopped the last one, so its bytes may move now.
+			if (lastPin.IsAllocated) lastPin.Free();
 		}
 
     }

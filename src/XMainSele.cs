@@ -22,7 +22,7 @@ namespace Pair_ELNERO {
 		/// </summary>
 		public const int XMAINSELE_FRAME_X_MAX = 40;
 		
-		public const int XMAINSELE_FRAME_Y_MAX = 140;
+		public const int XMAINSELE_FRAME_Y_MAX = 139;
 		
 		public const int SELF_STATUS_INIT = 10;
 		
@@ -147,9 +147,7 @@ namespace Pair_ELNERO {
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
 						j = (j - Pair_ELNERO.XMainSele.XMAINSELE_UNIT_Y_DIS);
 						k--;
-						// Going up past the first entry wraps to the last. The last position is
-						// the constant 140, one pixel below 63 + 4 × 19 = 139, so after a wrap the
-						// positions are offset by one from the positions reached by stepping.
+						// Going up past the first entry wraps to the last, at 63 + 4 × 19 = 139.
 						if ((j < XMainSele.XMAINSELE_FRAME_Y_MIN)) {
 							j = XMainSele.XMAINSELE_FRAME_Y_MAX;
 							k = XMainSele.SELE_AT_XMAINCAPTION_REGISTER;
@@ -174,9 +172,8 @@ namespace Pair_ELNERO {
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
 						l = (l + Pair_ELNERO.XMainSele.XMAINSELE_UNIT_Y_DIS);
 						m++;
-						// Going down checks against 140, so 139 + 19 = 158 wraps back to 63 and
-						// entry 1. A cursor at 140 after an upward wrap also wraps here on the
-						// next step down.
+						// Going down checks against 139, so 139 + 19 = 158 wraps back to 63 and
+						// entry 1.
 						if ((l > XMainSele.XMAINSELE_FRAME_Y_MAX)) {
 							l = XMainSele.XMAINSELE_FRAME_Y_MIN;
 							m = XMainSele.SELE_AT_XMAINCAPTION_START;

@@ -362,8 +362,8 @@ namespace Pair_ELNERO {
 		
 		/// <summary>
 		/// Deals from alloc_proto_type by swap-removal. A slot picked at random is copied out, then
-		/// the last live slot is moved into it and the old last slot is zeroed. The source array is
-		/// changed in place, so a second call deals from the zeros left by the first.
+		/// the last live slot is moved into it and the picked value takes the old last slot. The
+		/// source array stays a shuffle of 1 to 42, so a second call deals a full board again.
 		/// </summary>
 		public void alloc_rand_regen() {
 			int i;
@@ -379,7 +379,7 @@ namespace Pair_ELNERO {
 				k = rand.Next(j);
 				this.alloc_rand[i] = this.alloc_proto_type[k];
 				this.alloc_proto_type[k] = this.alloc_proto_type[j];
-				this.alloc_proto_type[j] = Pair_ELNERO.XUnit.XUNIT_UNIT_MIN;
+				this.alloc_proto_type[j] = this.alloc_rand[i];
 				i++;
 				j--;
 			}

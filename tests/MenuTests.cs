@@ -149,6 +149,8 @@ namespace Pair_ELNERO.Tests
                 Assert.AreEqual(12, Get<XPlayTimes>(register, "xplaytimes").num_get());
                 Assert.AreNotEqual("null", Get<XPlayTimes>(register, "xplaytimes").last_num_unit_get());
                 Assert.AreNotEqual(0, Get<XRegCaption>(register, "xregcaption_reg_no").last_article_seq_get());
+                Assert.AreEqual("", Get<XRegCaption_Article>(register, "xregcaption_article")
+                    .article_xregcaption_get(XRegCaption_Article.XREGCAPTION_05_SEQ));
                 Get<TextBox>(register, "tbActiveCode").Text = "12345";
                 Get<MenuItem>(register, "mnuR").PerformClick();
             });

@@ -12,9 +12,11 @@ namespace Pair_ELNERO.Tests
         [Test]
         public void Deal_GivesEvenCountsAtEveryLevel_AndKeepsBonusPairs()
         {
+            // One tile deals every level in turn, so each deal after the first is a second call.
+            XUnit unit = new XUnit(0, 0, 19, 19);
             for (int level = 1; level <= 6; level++)
             {
-                int[] dealt = new XUnit(0, 0, 19, 19).alloc_rand_make(level);
+                int[] dealt = unit.alloc_rand_make(level);
                 Assert.AreEqual(42, dealt.Length);
                 int[] count = new int[22];
                 foreach (int image in dealt)
