@@ -114,7 +114,7 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void gameregistery_set()
 		{
-			if(gamemaster.playmode_get() == 1)
+			if(gamemaster.playmode_get() == GameMaster.PLAYMODE_A)
 			{
 				switch(gamemaster.level_get())
 				{
@@ -139,7 +139,7 @@ namespace Pair_ELNERO
 				}
 			}
 
-			if(gamemaster.playmode_get() == 2)
+			if(gamemaster.playmode_get() == GameMaster.PLAYMODE_B)
 			{
 				switch(gamemaster.level_get())
 				{
@@ -507,46 +507,46 @@ namespace Pair_ELNERO
 				}
 			}
 
-			xmainbody.directive_receive(10);
-			xclock.directive_receive(10);
-			xtimeband_back.directive_receive(20);
-			xtimeband_front.directive_receive(30);
+			xmainbody.directive_receive(XMainBody.DIRECTIVE_INIT);
+			xclock.directive_receive(XClock.DIRECTIVE_INIT);
+			xtimeband_back.directive_receive(XTimeBand.DIRECTIVE_DUMMY);
+			xtimeband_front.directive_receive(XTimeBand.DIRECTIVE_COUNTDOWN);
 			for(int i = 0 ; i <= xpad.Length - 1 ; i++)
 			{
-				xpad[i].directive_receive(10);
+				xpad[i].directive_receive(XPad.DIRECTIVE_INIT);
 			}
 			for(int i = 0 ; i <= xunit.Length - 1 ; i++)
 			{
-				xunit[i].directive_receive(10);
+				xunit[i].directive_receive(XUnit.DIRECTIVE_INIT);
 			}
-			xaim.directive_receive(11);
+			xaim.directive_receive(XAim.DIRECTIVE_KEEP);
 			for(int i = 0 ; i <= xlevel_back.Length - 1 ; i++)
 			{
-				xlevel_back[i].directive_receive(10);
+				xlevel_back[i].directive_receive(XLevel.DIRECTIVE_INIT);
 			}
 			for(int i = 0 ; i <= xlevel_back.Length - 1 ; i++)
 			{
-				xlevel_front[i].directive_receive(11);
+				xlevel_front[i].directive_receive(XLevel.DIRECTIVE_INIT_2);
 			}
-			xbonustip_m.directive_receive(30);
-			xbonustip_s.directive_receive(30);
-			xbonustip_t.directive_receive(30);
+			xbonustip_m.directive_receive(XBonusTip.DIRECTIVE_HIDE);
+			xbonustip_s.directive_receive(XBonusTip.DIRECTIVE_HIDE);
+			xbonustip_t.directive_receive(XBonusTip.DIRECTIVE_HIDE);
 
-			xpopup.directive_receive(30);
+			xpopup.directive_receive(XPopup.DIRECTIVE_HIDE);
 		}
 
 		public void game_unit_start_literal()
 		{
-			xlevelcaption.directive_receive(10);
-			xscorecaption.directive_receive(10);
-			xpopupcaption_titleinfo.directive_receive(30);
-			xpopupcaption_mode.directive_receive(30);
-			xpopupcaption_modecaption.directive_receive(30);
-			xpopupcaption_levelcaption.directive_receive(30);
-			xpopupcaption_elapsedtimecaption.directive_receive(30);
-			xpopupcaption_hitratecaption.directive_receive(30);
-			xpopupcaption_combohitratecaption.directive_receive(30);
-			xpopupcaption_extrabonuscaption.directive_receive(30);
+			xlevelcaption.directive_receive(XLevelCaption.DIRECTIVE_INIT);
+			xscorecaption.directive_receive(XScoreCaption.DIRECTIVE_INIT);
+			xpopupcaption_titleinfo.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_mode.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_modecaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_levelcaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_elapsedtimecaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_hitratecaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_combohitratecaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
+			xpopupcaption_extrabonuscaption.directive_receive(XPopupCaption.DIRECTIVE_HIDE);
 		}
 
 		public void game_unit_start_numberic()
@@ -556,13 +556,13 @@ namespace Pair_ELNERO
 			xscore.num_set(gamemaster.score_get());
 			xscore.num_up_set(gamemaster.score_get());
 
-			xaimtip.directive_receive(30);
-			xscore.directive_receive(20);
-			xpopupnum_levelnum.directive_receive(30);
-			xpopupnum_elapsedtimenum.directive_receive(30);
-			xpopupnum_hitratenum.directive_receive(30);
-			xpopupnum_combohitratenum.directive_receive(30);
-			xpopupnum_extrabonusnum.directive_receive(30);
+			xaimtip.directive_receive(XAimTip.DIRECTIVE_HIDE);
+			xscore.directive_receive(XScore.DIRECTIVE_UPPS);
+			xpopupnum_levelnum.directive_receive(XPopupNum.DIRECTIVE_HIDE);
+			xpopupnum_elapsedtimenum.directive_receive(XPopupNum.DIRECTIVE_HIDE);
+			xpopupnum_hitratenum.directive_receive(XPopupNum.DIRECTIVE_HIDE);
+			xpopupnum_combohitratenum.directive_receive(XPopupNum.DIRECTIVE_HIDE);
+			xpopupnum_extrabonusnum.directive_receive(XPopupNum.DIRECTIVE_HIDE);
 
 		}
 
@@ -589,36 +589,36 @@ namespace Pair_ELNERO
 			switch (keyboard.KeyCode)
 			{
 				case Keys.Up:
-					if(xaim.self_status_get() == 20)
+					if(xaim.self_status_get() == XAim.SELF_STATUS_KEEP)
 					{
-						xaim.directive_receive(22);
+						xaim.directive_receive(XAim.DIRECTIVE_GO_U);
 					}
 					break;
 				case Keys.Down:
-					if(xaim.self_status_get() == 20)
+					if(xaim.self_status_get() == XAim.SELF_STATUS_KEEP)
 					{
-						xaim.directive_receive(23);
+						xaim.directive_receive(XAim.DIRECTIVE_GO_D);
 					}
 					break;
 				case Keys.Left:
-					if(xaim.self_status_get() == 20)
+					if(xaim.self_status_get() == XAim.SELF_STATUS_KEEP)
 					{
-						xaim.directive_receive(20);
+						xaim.directive_receive(XAim.DIRECTIVE_GO_L);
 					}
 					break;
 				case Keys.Right:
-					if(xaim.self_status_get() == 20)
+					if(xaim.self_status_get() == XAim.SELF_STATUS_KEEP)
 					{
-						xaim.directive_receive(21);
+						xaim.directive_receive(XAim.DIRECTIVE_GO_R);
 					}
 					break;
 				case Keys.Enter:
 					// A pad opens only if it is idle (directive 0) and covered (status 20). This
 					// ignores Enter on pads that are still animating, already open or removed.
-					if(xaim.self_status_get() == 20 && xpad[xaim.aim_at_xpad_get()].directive_get() == 0  && xpad[xaim.aim_at_xpad_get()].self_status_get() == 20)
+					if(xaim.self_status_get() == XAim.SELF_STATUS_KEEP && xpad[xaim.aim_at_xpad_get()].directive_get() == XPad.DIRECTIVE_NULL  && xpad[xaim.aim_at_xpad_get()].self_status_get() == XPad.SELF_STATUS_CLOSE)
 					{
-						xpad[xaim.aim_at_xpad_get()].directive_receive(20);
-						xunit[xaim.aim_at_xpad_get()].directive_receive(20);
+						xpad[xaim.aim_at_xpad_get()].directive_receive(XPad.DIRECTIVE_OPEN);
+						xunit[xaim.aim_at_xpad_get()].directive_receive(XUnit.DIRECTIVE_OPEN);
 						int val;
 
 						// aim_open_xpad counts pads open in the current turn, for the close rule.
@@ -677,14 +677,14 @@ namespace Pair_ELNERO
 			{
 				for(int i = 0 ; i <= xpad.Length - 1 ; i++)
 				{
-					if(xpad[i].self_status_get() == 21)
+					if(xpad[i].self_status_get() == XPad.SELF_STATUS_OPEN)
 					{
-						xpad[i].directive_receive(21);
+						xpad[i].directive_receive(XPad.DIRECTIVE_CLOSE);
 						closed = true;
 					}
-					if(xunit[i].self_status_get() == 21)
+					if(xunit[i].self_status_get() == XUnit.SELF_STATUS_OPEN)
 					{
-						xunit[i].directive_receive(21);
+						xunit[i].directive_receive(XUnit.DIRECTIVE_CLOSE);
 						closed = true;
 					}
 				}
@@ -692,7 +692,7 @@ namespace Pair_ELNERO
 				{
 					// A combo can only carry on across turns where no open pad had to be closed.
 					aim_open_xpad = 1 ; aimtip_num = 0 ;
-					if(xaimtip.self_status_get() == 20){xaimtip.directive_receive(30);}
+					if(xaimtip.self_status_get() == XAimTip.SELF_STATUS_SHOW){xaimtip.directive_receive(XAimTip.DIRECTIVE_HIDE);}
 				}
 				xaim.aim_open_xpad_set(aim_open_xpad);
 				xaimtip.num_set(aimtip_num);
@@ -717,19 +717,19 @@ namespace Pair_ELNERO
 				for(int j = 0 ; j <= xunit.Length - 1 ; j++)
 				{
 					if(
-						xpad[i].directive_get() == 0 && xpad[i].self_status_get() == 21 &&
-						xpad[j].directive_get() == 0 && xpad[j].self_status_get() == 21 &&
+						xpad[i].directive_get() == XPad.DIRECTIVE_NULL && xpad[i].self_status_get() == XPad.SELF_STATUS_OPEN &&
+						xpad[j].directive_get() == XPad.DIRECTIVE_NULL && xpad[j].self_status_get() == XPad.SELF_STATUS_OPEN &&
 						i != j &&
 						xunit[i].image_alloc_get() == xunit[j].image_alloc_get() &&
-						xunit[j].directive_get() != 30 &&
-						xunit[i].directive_get() != 30
+						xunit[j].directive_get() != XUnit.DIRECTIVE_FINISH &&
+						xunit[i].directive_get() != XUnit.DIRECTIVE_FINISH
 					  )
 					{
 
-						xunit[i].directive_receive(30);
-						xunit[j].directive_receive(30);
-						xpad[i].directive_receive(30);
-						xpad[j].directive_receive(30);
+						xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
+						xunit[j].directive_receive(XUnit.DIRECTIVE_FINISH);
+						xpad[i].directive_receive(XPad.DIRECTIVE_FINISH);
+						xpad[j].directive_receive(XPad.DIRECTIVE_FINISH);
 
 						// Each match removes two open pads from the turn count.
 						aim_open_xpad -= 2;
@@ -742,10 +742,10 @@ namespace Pair_ELNERO
 						// score. With a multiplier of 1, three matches in a row add 100, then 200,
 						// then 300, for 600 in all.
 						if(aimtip_num == 0 ){aimtip_num += 100L * xscore.num_up_times_get();} else  {aimtip_num += 100L * xscore.num_up_times_get();}
-						if(xaimtip.self_status_get() != 0){xaimtip.directive_receive(20);}
+						if(xaimtip.self_status_get() != XAimTip.SELF_STATUS_NULL){xaimtip.directive_receive(XAimTip.DIRECTIVE_SHOW);}
 
 						score_num_up += aimtip_num;
-						if(xscore.self_status_get() != 0){xscore.directive_receive(20);}
+						if(xscore.self_status_get() != XScore.SELF_STATUS_NULL){xscore.directive_receive(XScore.DIRECTIVE_UPPS);}
 
 						// Image ids 19, 20 and 21 are bonus pairs. They re-issue the removal with
 						// pad directive 31 in place of 30 and add one effect each: 19 doubles the
@@ -754,28 +754,28 @@ namespace Pair_ELNERO
 						if(xunit[i].image_alloc_get() == 19)
 						{
 							xscore.num_up_times_set(2);
-							xunit[i].directive_receive(30);
-							xunit[j].directive_receive(30);
-							xpad[i].directive_receive(31);
-							xpad[j].directive_receive(31);
-							xbonustip_m.directive_receive(21);
+							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xunit[j].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xpad[i].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
+							xpad[j].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
+							xbonustip_m.directive_receive(XBonusTip.DIRECTIVE_SHOW_01);
 						}
 						if(xunit[i].image_alloc_get() == 20)
 						{
-							xaim.aim_open_max_set(4);
-							xunit[i].directive_receive(30);
-							xunit[j].directive_receive(30);
-							xpad[i].directive_receive(31);
-							xpad[j].directive_receive(31);
-							xbonustip_s.directive_receive(22);
+							xaim.aim_open_max_set(XAim.AIM_OPEN_MAX_B);
+							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xunit[j].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xpad[i].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
+							xpad[j].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
+							xbonustip_s.directive_receive(XBonusTip.DIRECTIVE_SHOW_02);
 						}
 						if(xunit[i].image_alloc_get() == 21)
 						{
-							xtimeband_front.directive_receive(40);
-							xunit[i].directive_receive(30);
-							xunit[j].directive_receive(30);
-							xpad[i].directive_receive(31);
-							xpad[j].directive_receive(31);
+							xtimeband_front.directive_receive(XTimeBand.DIRECTIVE_GROWUP);
+							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xunit[j].directive_receive(XUnit.DIRECTIVE_FINISH);
+							xpad[i].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
+							xpad[j].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
 						}
 
 						// (1, 15) is the combo tip's start frame. It moves to the first matched
@@ -805,9 +805,9 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_directived_rule_timeup()
 		{
-			if(xtimeband_front.directive_get() == 0 && xtimeband_front.self_status_get() == 0)
+			if(xtimeband_front.directive_get() == XTimeBand.DIRECTIVE_NULL && xtimeband_front.self_status_get() == XTimeBand.SELF_STATUS_NULL)
 			{
-				gamemaster.gamestatus_set(3);
+				gamemaster.gamestatus_set(GameMaster.GAMESTATUS_TIMEUP);
 				mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(0);
 			}
 		}
@@ -817,7 +817,7 @@ namespace Pair_ELNERO
 			// status 4 marks the level as cleared.
 			if(xaim.aim_normal_finish_get() + xaim.aim_combo_finish_get() == 42)
 			{
-				gamemaster.gamestatus_set(4);
+				gamemaster.gamestatus_set(GameMaster.GAMESTATUS_FINISH);
 				mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(0);
 			}
 		}
@@ -828,22 +828,22 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_directived_rule_popup()
 		{
-			if(gamemaster.gamestatus_get() == 0){return;}
-			if(gamemaster.gamestatus_get() == 1){return;}
-			if(gamemaster.gamestatus_get() == 2){return;}
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_NULL){return;}
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_PLAY){return;}
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_PAUSE){return;}
 
-			if(xaimtip.directive_get() == 0 && xaimtip.self_status_get() == 30)
+			if(xaimtip.directive_get() == XAimTip.DIRECTIVE_NULL && xaimtip.self_status_get() == XAimTip.SELF_STATUS_HIDE)
 			{
-				if(xaim.self_status_get() != 0 ){xaim.directive_receive(30);}
-				if(xtimeband_front.self_status_get() != 0 ){xtimeband_front.directive_receive(50);}
+				if(xaim.self_status_get() != XAim.SELF_STATUS_NULL ){xaim.directive_receive(XAim.DIRECTIVE_FINISH);}
+				if(xtimeband_front.self_status_get() != XTimeBand.SELF_STATUS_NULL ){xtimeband_front.directive_receive(XTimeBand.DIRECTIVE_FINISH);}
 
-				if(xpopup.self_status_get() == 30)
+				if(xpopup.self_status_get() == XPopup.SELF_STATUS_HIDE)
 				{
-					if(gamemaster.gamestatus_get() == 4){xpopup.titleinfo_set(1);}
-					if(gamemaster.gamestatus_get() == 3){xpopup.titleinfo_set(2);}
+					if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_FINISH){xpopup.titleinfo_set(XPopup.TITLEINFO_SUCC);}
+					if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_TIMEUP){xpopup.titleinfo_set(XPopup.TITLEINFO_FAIL);}
 
-					if(gamemaster.gamestatus_get() == 4){xpopupcaption_titleinfo.titleinfo_set(1);}
-					if(gamemaster.gamestatus_get() == 3){xpopupcaption_titleinfo.titleinfo_set(2);}
+					if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_FINISH){xpopupcaption_titleinfo.titleinfo_set(XPopupCaption.TITLEINFO_SUCC);}
+					if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_TIMEUP){xpopupcaption_titleinfo.titleinfo_set(XPopupCaption.TITLEINFO_FAIL);}
 
 					xpopupcaption_mode.mode_set(gamemaster.playmode_get());
 
@@ -875,34 +875,34 @@ namespace Pair_ELNERO
 					// The bonus is added to the pending score, and the score is asked to count up
 					// to it.
 					xscore.num_up_set(xscore.num_up_get() + xpopupnum_extrabonusnum.num_get());
-					if(xscore.self_status_get() != 0){xscore.directive_receive(20);}
+					if(xscore.self_status_get() != XScore.SELF_STATUS_NULL){xscore.directive_receive(XScore.DIRECTIVE_UPPS);}
 
-					xpopup.directive_receive(20);
+					xpopup.directive_receive(XPopup.DIRECTIVE_SHOW);
 
-					xpopupcaption_titleinfo.directive_receive(20);
-					xpopupcaption_mode.directive_receive(21);
-					xpopupcaption_modecaption.directive_receive(22);
-					xpopupcaption_levelcaption.directive_receive(23);
-					xpopupcaption_elapsedtimecaption.directive_receive(24);
-					xpopupcaption_hitratecaption.directive_receive(25);
-					xpopupcaption_combohitratecaption.directive_receive(26);
-					xpopupcaption_extrabonuscaption.directive_receive(27);
+					xpopupcaption_titleinfo.directive_receive(XPopupCaption.DIRECTIVE_SHOW_TITLEINFO);
+					xpopupcaption_mode.directive_receive(XPopupCaption.DIRECTIVE_SHOW_MODE);
+					xpopupcaption_modecaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_MODECAPTION);
+					xpopupcaption_levelcaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_LEVELCAPTION);
+					xpopupcaption_elapsedtimecaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_ELASPETIMECAPTION);
+					xpopupcaption_hitratecaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_HITRATECAPTION);
+					xpopupcaption_combohitratecaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_COMBOHITRATECAPTION);
+					xpopupcaption_extrabonuscaption.directive_receive(XPopupCaption.DIRECTIVE_SHOW_EXTRABONUSCAPTION);
 
-					xpopupnum_levelnum.directive_receive(20);
-					xpopupnum_elapsedtimenum.directive_receive(20);
-					xpopupnum_hitratenum.directive_receive(20);
-					xpopupnum_combohitratenum.directive_receive(20);
-					xpopupnum_extrabonusnum.directive_receive(20);
+					xpopupnum_levelnum.directive_receive(XPopupNum.DIRECTIVE_SHOW);
+					xpopupnum_elapsedtimenum.directive_receive(XPopupNum.DIRECTIVE_SHOW);
+					xpopupnum_hitratenum.directive_receive(XPopupNum.DIRECTIVE_SHOW);
+					xpopupnum_combohitratenum.directive_receive(XPopupNum.DIRECTIVE_SHOW);
+					xpopupnum_extrabonusnum.directive_receive(XPopupNum.DIRECTIVE_SHOW);
 				}
 			}
 
 			// The results are final only once the popup is up and the score count-up has stopped.
 			// The menu text and the stored best score are set at that point, and this repeats on
 			// each later tick.
-			if(xpopup.self_status_get() == 20 && xscore.directive_get() == 0 && xscore.self_status_get() == 20)
+			if(xpopup.self_status_get() == XPopup.SELF_STATUS_SHOW && xscore.directive_get() == XScore.DIRECTIVE_NULL && xscore.self_status_get() == XScore.SELF_STATUS_UPPS)
 			{
-				if(gamemaster.gamestatus_get() == 4){if(gamemaster.playmode_get() == 1){mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(5);}else{mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}}
-				if(gamemaster.gamestatus_get() == 3){if(gamemaster.playmode_get() == 1){mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}else{mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}}
+				if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_FINISH){if(gamemaster.playmode_get() == GameMaster.PLAYMODE_A){mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(5);}else{mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}}
+				if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_TIMEUP){if(gamemaster.playmode_get() == GameMaster.PLAYMODE_A){mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}else{mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(4);}}
 				gameregistery_set();
 			}
 
@@ -922,13 +922,13 @@ namespace Pair_ELNERO
 		{
 			for(int i = 0 ; i <= xpad.Length - 1 ; i++)
 			{
-				if(xpad[i].directive_get() != 0){xmainbody.recover_arrlist_set(new Rectangle(xpad[i].frame_x_get() , xpad[i].frame_y_get() , xpad[i].frame_w_get() , xpad[i].frame_h_get()));}
-				if(xunit[i].directive_get() != 0){xmainbody.recover_arrlist_set(new Rectangle(xunit[i].frame_x_get() , xunit[i].frame_y_get() , xunit[i].frame_w_get() , xunit[i].frame_h_get()));}
+				if(xpad[i].directive_get() != XPad.DIRECTIVE_NULL){xmainbody.recover_arrlist_set(new Rectangle(xpad[i].frame_x_get() , xpad[i].frame_y_get() , xpad[i].frame_w_get() , xpad[i].frame_h_get()));}
+				if(xunit[i].directive_get() != XUnit.DIRECTIVE_NULL){xmainbody.recover_arrlist_set(new Rectangle(xunit[i].frame_x_get() , xunit[i].frame_y_get() , xunit[i].frame_w_get() , xunit[i].frame_h_get()));}
 			}
 
-			if(xaim.directive_get() != 0){xmainbody.recover_arrlist_set(new Rectangle(xaim.frame_x_get() , xaim.frame_y_get() , xaim.frame_w_get() , xaim.frame_h_get()));}
-			if(xaimtip.directive_get() != 0){xmainbody.recover_arrlist_set(new Rectangle(xaimtip.frame_x_get() , xaimtip.frame_y_get() , xaimtip.frame_w_get() , xaimtip.frame_h_get()));}
-			if(xscore.directive_get() != 0){xmainbody.recover_arrlist_set(new Rectangle(xscore.frame_x_get() , xscore.frame_y_get() , xscore.frame_w_get() , xscore.frame_h_get()));}
+			if(xaim.directive_get() != XAim.DIRECTIVE_NULL){xmainbody.recover_arrlist_set(new Rectangle(xaim.frame_x_get() , xaim.frame_y_get() , xaim.frame_w_get() , xaim.frame_h_get()));}
+			if(xaimtip.directive_get() != XAimTip.DIRECTIVE_NULL){xmainbody.recover_arrlist_set(new Rectangle(xaimtip.frame_x_get() , xaimtip.frame_y_get() , xaimtip.frame_w_get() , xaimtip.frame_h_get()));}
+			if(xscore.directive_get() != XScore.DIRECTIVE_NULL){xmainbody.recover_arrlist_set(new Rectangle(xscore.frame_x_get() , xscore.frame_y_get() , xscore.frame_w_get() , xscore.frame_h_get()));}
 		}
 		/// <summary>
 		/// While the cursor moves, the pad and unit under it get directive 99, so they are drawn
@@ -936,10 +936,10 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_directived_recover_obj_others()
 		{
-			if(xaim.directive_get() != 0)
+			if(xaim.directive_get() != XAim.DIRECTIVE_NULL)
 			{
-				if(xpad[xaim.aim_at_xpad_get()].directive_get() == 0 && xpad[xaim.aim_at_xpad_get()].self_status_get() != 0){xpad[xaim.aim_at_xpad_get()].directive_receive(99);}
-				if(xunit[xaim.aim_at_xpad_get()].directive_get() == 0 && xunit[xaim.aim_at_xpad_get()].self_status_get() != 0){xunit[xaim.aim_at_xpad_get()].directive_receive(99);}
+				if(xpad[xaim.aim_at_xpad_get()].directive_get() == XPad.DIRECTIVE_NULL && xpad[xaim.aim_at_xpad_get()].self_status_get() != XPad.SELF_STATUS_NULL){xpad[xaim.aim_at_xpad_get()].directive_receive(XPad.DIRECTIVE_RECOVER_LAST_IMAGE);}
+				if(xunit[xaim.aim_at_xpad_get()].directive_get() == XUnit.DIRECTIVE_NULL && xunit[xaim.aim_at_xpad_get()].self_status_get() != XUnit.SELF_STATUS_NULL){xunit[xaim.aim_at_xpad_get()].directive_receive(XUnit.DIRECTIVE_RECOVER_LAST_IMAGE);}
 			}
 		}
 		private void game_unit_directived_recover_ltr_others()
@@ -947,9 +947,9 @@ namespace Pair_ELNERO
 		}
 		private void game_unit_directived_recover_num_others()
 		{
-			if(xaim.directive_get() != 0)
+			if(xaim.directive_get() != XAim.DIRECTIVE_NULL)
 			{
-				if(xaimtip.directive_get() == 0 && xaimtip.self_status_get() != 0){xaimtip.directive_receive(99);}
+				if(xaimtip.directive_get() == XAimTip.DIRECTIVE_NULL && xaimtip.self_status_get() != XAimTip.SELF_STATUS_NULL){xaimtip.directive_receive(XAimTip.DIRECTIVE_RECOVER_LAST_NUMERIC);}
 			}
 		}
 
@@ -1004,7 +1004,7 @@ namespace Pair_ELNERO
 		{
 			///////////////////////////////////////////////////////////
 			/// xmainbody
-			if(xmainbody.image_seq_get() != 0)
+			if(xmainbody.image_seq_get() != XMainBody.IMAGE_SEQ_NULL)
 			{
 				// Dirty areas are repainted from background image 1, whatever image the main body
 				// shows now. The list is then cleared so each area is repainted only once.
@@ -1019,60 +1019,60 @@ namespace Pair_ELNERO
 			xmainbody_recover_arrlist = null;
 			xmainbody.recover_arrlist_clear();
 
-			if(xclock.image_seq_get() != 0)
+			if(xclock.image_seq_get() != XClock.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image(xclock_image.image_xclock_get(xclock.image_seq_get()) , xclock.frame_x_get() , xclock.frame_y_get());
 			}
-			if(xtimeband_back.image_seq_get() != 0)
+			if(xtimeband_back.image_seq_get() != XTimeBand.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image(xtimeband_image.image_xtimeband_get(xtimeband_back.image_seq_get()) , xtimeband_back.frame_x_get() , xtimeband_back.frame_y_get() , xtimeband_back.frame_w_get() , xtimeband_back.frame_h_get());
 			}
-			if(xtimeband_front.image_seq_get() != 0)
+			if(xtimeband_front.image_seq_get() != XTimeBand.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image(xtimeband_image.image_xtimeband_get(xtimeband_front.image_seq_get()) , xtimeband_front.frame_x_get() , xtimeband_front.frame_y_get() , xtimeband_front.frame_w_get() , xtimeband_front.frame_h_get());
 			}
 			for(int i = 0 ; i <= xpad.Length - 1 ; i ++)
 			{
-				if(xpad[i].image_seq_get() != 0)
+				if(xpad[i].image_seq_get() != XPad.IMAGE_SEQ_NULL)
 				{
 					ugxoff.draw_image_ts(xpad_image.image_xpad_get(xpad[i].image_seq_get()) , xpad[i].frame_x_get() , xpad[i].frame_y_get() );
 				}
 			}
 			for(int i = 0 ; i <= xpad.Length - 1 ; i ++)
 			{
-				if(xunit[i].image_seq_get() != 0)
+				if(xunit[i].image_seq_get() != XUnit.IMAGE_SEQ_NULL)
 				{
 					ugxoff.draw_image(xunit_image.image_xunit_get(xunit[i].image_seq_get()) , xunit[i].frame_x_get() , xunit[i].frame_y_get() );
 				}
 			}
 
-			if(xaim.image_seq_get() != 0)
+			if(xaim.image_seq_get() != XAim.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image_ts(xaim_image.image_xaim_get(xaim.image_seq_get()) , xaim.frame_x_get() , xaim.frame_y_get() , xaim.frame_w_get() , xaim.frame_h_get() , 3 , 3);
 			}
 			for(int i = 0 ; i <= xlevel_back.Length - 1 ; i ++)
 			{
-				if(xlevel_back[i].image_seq_get() != 0)
+				if(xlevel_back[i].image_seq_get() != XLevel.IMAGE_SEQ_NULL)
 				{
 					ugxoff.draw_image_ts(xlevel_image.image_xlevel_get(xlevel_back[i].image_seq_get()) , xlevel_back[i].frame_x_get() , xlevel_back[i].frame_y_get());
 				}
 			}
 			for(int i = 0 ; i <= xlevel_front.Length - 1; i ++)
 			{
-				if(xlevel_front[i].image_seq_get() != 0)
+				if(xlevel_front[i].image_seq_get() != XLevel.IMAGE_SEQ_NULL)
 				{
 					ugxoff.draw_image_ts(xlevel_image.image_xlevel_get(xlevel_front[i].image_seq_get()) , xlevel_front[i].frame_x_get() , xlevel_front[i].frame_y_get());
 				}
 			}
-			if(xbonustip_m.image_seq_get() != 0)
+			if(xbonustip_m.image_seq_get() != XBonusTip.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image(xbonustip_image.image_xbonustip_get(xbonustip_m.image_seq_get()) , xbonustip_m.frame_x_get() , xbonustip_m.frame_y_get());
 			}
-			if(xbonustip_s.image_seq_get() != 0)
+			if(xbonustip_s.image_seq_get() != XBonusTip.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image(xbonustip_image.image_xbonustip_get(xbonustip_s.image_seq_get()) , xbonustip_s.frame_x_get() , xbonustip_s.frame_y_get());
 			}
-			if(xpopup.image_seq_get() != 0)
+			if(xpopup.image_seq_get() != XPopup.IMAGE_SEQ_NULL)
 			{
 				ugxoff.draw_image_ts(xpopup_image.image_xpopup_get(xpopup.image_seq_get()) , xpopup.frame_x_get() , xpopup.frame_y_get() );
 			}
@@ -1083,22 +1083,22 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_perform_object_sound()
 		{
-			if(gameregistry.Option_Sound != "1")
+			if(gameregistry.Option_Sound != GameRegistry.OPTION_SOUND_ON)
 			{
 				return;
 			}
 			for(int i = 0 ; i <= xpad.Length - 1 ; i ++)
 			{
-				if(xpad[i].sound_seq_get() != 0)
+				if(xpad[i].sound_seq_get() != XPad.SOUND_SEQ_NULL)
 				{
-					if(xpad[i].sound_seq_get() == 1){usound_xpad_open.Play();}
-					if(xpad[i].sound_seq_get() == 2){usound_xpad_close.Play();}
-					if(xpad[i].sound_seq_get() == 3){usound_xpad_dispose.Play();}
-					if(xpad[i].sound_seq_get() == 4){usound_xpad_bonus.Play();}
+					if(xpad[i].sound_seq_get() == XPad.SOUND_SEQ_OPEN){usound_xpad_open.Play();}
+					if(xpad[i].sound_seq_get() == XPad.SOUND_SEQ_CLOSE){usound_xpad_close.Play();}
+					if(xpad[i].sound_seq_get() == XPad.SOUND_SEQ_FINISH){usound_xpad_dispose.Play();}
+					if(xpad[i].sound_seq_get() == XPad.SOUND_SEQ_BONUS){usound_xpad_bonus.Play();}
 				}
 			}
-			if(xpopup.sound_seq_get() == 1){usound_xpopup_win.Play();}
-			if(xpopup.sound_seq_get() == 2){usound_xpopup_los.Play();}
+			if(xpopup.sound_seq_get() == XPopup.SOUND_SEQ_WIN){usound_xpopup_win.Play();}
+			if(xpopup.sound_seq_get() == XPopup.SOUND_SEQ_LOS){usound_xpopup_los.Play();}
 
 		}
 		private void game_unit_perform_literal()
@@ -1116,43 +1116,43 @@ namespace Pair_ELNERO
 		}
 		private void game_unit_perform_literal_article()
 		{
-			if(xlevelcaption.article_seq_get() != 0)
+			if(xlevelcaption.article_seq_get() != XLevelCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xlevelcaption_article.article_xlevelcaption_get(xlevelcaption.article_seq_get()) , Color.Black , xlevelcaption.frame_x_get() , xlevelcaption.frame_y_get() , xlevelcaption.frame_w_get() , xlevelcaption.frame_h_get());
 			}
-			if(xscorecaption.article_seq_get() != 0)
+			if(xscorecaption.article_seq_get() != XScoreCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xscorecaption_article.article_xscorecaption_get(xscorecaption.article_seq_get()) , Color.Black , xscorecaption.frame_x_get(), xscorecaption.frame_y_get() , xscorecaption.frame_w_get() , xscorecaption.frame_h_get());
 			}
-			if(xpopupcaption_titleinfo.article_seq_get() != 0)
+			if(xpopupcaption_titleinfo.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_titleinfo.article_seq_get()) , Color.Black , xpopupcaption_titleinfo.frame_x_get(), xpopupcaption_titleinfo.frame_y_get() , xpopupcaption_titleinfo.frame_w_get() , xpopupcaption_titleinfo.frame_h_get());
 			}
-			if(xpopupcaption_mode.article_seq_get() != 0)
+			if(xpopupcaption_mode.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_mode.article_seq_get()) , Color.Blue , xpopupcaption_mode.frame_x_get(), xpopupcaption_mode.frame_y_get() , xpopupcaption_mode.frame_w_get() , xpopupcaption_mode.frame_h_get());
 			}
-			if(xpopupcaption_modecaption.article_seq_get() != 0)
+			if(xpopupcaption_modecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_modecaption.article_seq_get()) , Color.Black , xpopupcaption_modecaption.frame_x_get(), xpopupcaption_modecaption.frame_y_get() , xpopupcaption_modecaption.frame_w_get() , xpopupcaption_modecaption.frame_h_get());
 			}
-			if(xpopupcaption_levelcaption.article_seq_get() != 0)
+			if(xpopupcaption_levelcaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_levelcaption.article_seq_get()) , Color.Black , xpopupcaption_levelcaption.frame_x_get(), xpopupcaption_levelcaption.frame_y_get() , xpopupcaption_levelcaption.frame_w_get() , xpopupcaption_levelcaption.frame_h_get());
 			}
-			if(xpopupcaption_elapsedtimecaption.article_seq_get() != 0)
+			if(xpopupcaption_elapsedtimecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_elapsedtimecaption.article_seq_get()) , Color.Black , xpopupcaption_elapsedtimecaption.frame_x_get(), xpopupcaption_elapsedtimecaption.frame_y_get() , xpopupcaption_elapsedtimecaption.frame_w_get() , xpopupcaption_elapsedtimecaption.frame_h_get());
 			}
-			if(xpopupcaption_hitratecaption.article_seq_get() != 0)
+			if(xpopupcaption_hitratecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_hitratecaption.article_seq_get()) , Color.Black , xpopupcaption_hitratecaption.frame_x_get(), xpopupcaption_hitratecaption.frame_y_get() , xpopupcaption_hitratecaption.frame_w_get() , xpopupcaption_hitratecaption.frame_h_get());
 			}
-			if(xpopupcaption_combohitratecaption.article_seq_get() != 0)
+			if(xpopupcaption_combohitratecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_combohitratecaption.article_seq_get()) , Color.Black , xpopupcaption_combohitratecaption.frame_x_get(), xpopupcaption_combohitratecaption.frame_y_get() , xpopupcaption_combohitratecaption.frame_w_get() , xpopupcaption_combohitratecaption.frame_h_get());
 			}
-			if(xpopupcaption_extrabonuscaption.article_seq_get() != 0)
+			if(xpopupcaption_extrabonuscaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
 				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_extrabonuscaption.article_seq_get()) , Color.Black , xpopupcaption_extrabonuscaption.frame_x_get(), xpopupcaption_extrabonuscaption.frame_y_get() , xpopupcaption_extrabonuscaption.frame_w_get() , xpopupcaption_extrabonuscaption.frame_h_get());
 			}
@@ -1174,14 +1174,14 @@ namespace Pair_ELNERO
 
 			// The text "null" as a unit string means the number is hidden. It is not a null
 			// reference.
-			if( xaimtip.num_unit_get() != "null"){ugxoff.draw_string(xaimtip.num_unit_get() + xaimtip.num_get().ToString() , Color.White , xaimtip.frame_x_get(), xaimtip.frame_y_get() , xaimtip.frame_w_get() , xaimtip.frame_h_get() );}
-			if( xscore.num_unit_get() != "null"){ugxoff.draw_string(xscore.num_unit_get() + xscore.num_get().ToString() , Color.Blue , xscore.frame_x_get(), xscore.frame_y_get() , xscore.frame_w_get() , xscore.frame_h_get() );}
+			if( xaimtip.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xaimtip.num_unit_get() + xaimtip.num_get().ToString() , Color.White , xaimtip.frame_x_get(), xaimtip.frame_y_get() , xaimtip.frame_w_get() , xaimtip.frame_h_get() );}
+			if( xscore.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xscore.num_unit_get() + xscore.num_get().ToString() , Color.Blue , xscore.frame_x_get(), xscore.frame_y_get() , xscore.frame_w_get() , xscore.frame_h_get() );}
 
-			if( xpopupnum_levelnum.num_unit_get() != "null"){ugxoff.draw_string(xpopupnum_levelnum.num_unit_get() + xpopupnum_levelnum.num_get().ToString() , Color.Blue , xpopupnum_levelnum.frame_x_get(), xpopupnum_levelnum.frame_y_get() , xpopupnum_levelnum.frame_w_get() , xpopupnum_levelnum.frame_h_get() );}
-			if( xpopupnum_elapsedtimenum.num_unit_get() != "null"){ugxoff.draw_string(xpopupnum_elapsedtimenum.num_get().ToString() + "s" , Color.Blue , xpopupnum_elapsedtimenum.frame_x_get(), xpopupnum_elapsedtimenum.frame_y_get() , xpopupnum_elapsedtimenum.frame_w_get() , xpopupnum_elapsedtimenum.frame_h_get() );}
-			if( xpopupnum_hitratenum.num_unit_get() != "null"){ugxoff.draw_string(xpopupnum_hitratenum.num_get().ToString() + "%" , Color.Blue , xpopupnum_hitratenum.frame_x_get(), xpopupnum_hitratenum.frame_y_get() , xpopupnum_hitratenum.frame_w_get() , xpopupnum_hitratenum.frame_h_get() );}
-			if( xpopupnum_combohitratenum.num_unit_get() != "null"){ugxoff.draw_string(xpopupnum_combohitratenum.num_get().ToString() + "%" , Color.Blue , xpopupnum_combohitratenum.frame_x_get(), xpopupnum_combohitratenum.frame_y_get() , xpopupnum_combohitratenum.frame_w_get() , xpopupnum_combohitratenum.frame_h_get() );}
-			if( xpopupnum_extrabonusnum.num_unit_get() != "null"){ugxoff.draw_string(xpopupnum_extrabonusnum.num_unit_get() + xpopupnum_extrabonusnum.num_get().ToString() , Color.Blue , xpopupnum_extrabonusnum.frame_x_get(), xpopupnum_extrabonusnum.frame_y_get() , xpopupnum_extrabonusnum.frame_w_get() , xpopupnum_extrabonusnum.frame_h_get() );}
+			if( xpopupnum_levelnum.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xpopupnum_levelnum.num_unit_get() + xpopupnum_levelnum.num_get().ToString() , Color.Blue , xpopupnum_levelnum.frame_x_get(), xpopupnum_levelnum.frame_y_get() , xpopupnum_levelnum.frame_w_get() , xpopupnum_levelnum.frame_h_get() );}
+			if( xpopupnum_elapsedtimenum.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xpopupnum_elapsedtimenum.num_get().ToString() + "s" , Color.Blue , xpopupnum_elapsedtimenum.frame_x_get(), xpopupnum_elapsedtimenum.frame_y_get() , xpopupnum_elapsedtimenum.frame_w_get() , xpopupnum_elapsedtimenum.frame_h_get() );}
+			if( xpopupnum_hitratenum.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xpopupnum_hitratenum.num_get().ToString() + "%" , Color.Blue , xpopupnum_hitratenum.frame_x_get(), xpopupnum_hitratenum.frame_y_get() , xpopupnum_hitratenum.frame_w_get() , xpopupnum_hitratenum.frame_h_get() );}
+			if( xpopupnum_combohitratenum.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xpopupnum_combohitratenum.num_get().ToString() + "%" , Color.Blue , xpopupnum_combohitratenum.frame_x_get(), xpopupnum_combohitratenum.frame_y_get() , xpopupnum_combohitratenum.frame_w_get() , xpopupnum_combohitratenum.frame_h_get() );}
+			if( xpopupnum_extrabonusnum.num_unit_get() != BNumeric.NUM_UNIT_NULL){ugxoff.draw_string(xpopupnum_extrabonusnum.num_unit_get() + xpopupnum_extrabonusnum.num_get().ToString() , Color.Blue , xpopupnum_extrabonusnum.frame_x_get(), xpopupnum_extrabonusnum.frame_y_get() , xpopupnum_extrabonusnum.frame_w_get() , xpopupnum_extrabonusnum.frame_h_get() );}
 
 			// The only draw to the screen. The whole buffer is copied onto the client area once
 			// per tick.
@@ -1245,16 +1245,16 @@ namespace Pair_ELNERO
 		{
 			// Status 1 is running and 2 is paused. Pausing stops the timer, which freezes all
 			// animation and the countdown together.
-			if(gamemaster.gamestatus_get() == 1 || gamemaster.gamestatus_get() == 2)
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_PLAY || gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_PAUSE)
 			{
-				if(gamemaster.gamestatus_get() == 1)
+				if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_PLAY)
 				{
 					timer_ani.Enabled = false;
-					gamemaster.gamestatus_set(2);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PAUSE);
 					mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(3);
 				}else{
 					timer_ani.Enabled = true;
-					gamemaster.gamestatus_set(1);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PLAY);
 					mnuR.Text = xgamemenucaption_article.article_xgamemenucaption_get(2);
 				}
 			}
@@ -1262,21 +1262,21 @@ namespace Pair_ELNERO
 			// After a win, the next round is only allowed once the score count-up has finished.
 			// Arcade mode (1) moves up one level, capped at 6, and keeps the score. Any other mode
 			// replays at the same level from 0.
-			if(gamemaster.gamestatus_get() == 4 && xscore.directive_get() == 0 && xscore.self_status_get() == 20)
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_FINISH && xscore.directive_get() == XScore.DIRECTIVE_NULL && xscore.self_status_get() == XScore.SELF_STATUS_UPPS)
 			{
-				if(gamemaster.playmode_get() == 1)
+				if(gamemaster.playmode_get() == GameMaster.PLAYMODE_A)
 				{
 					gamemaster.level_set(gamemaster.level_get() + 1);
 					if(gamemaster.level_get() > 6){gamemaster.level_set(6);}
-					gamemaster.gamestatus_set(1);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PLAY);
 					gamemaster.score_set(xscore.num_get());
 					// This overrides the previous call, so the carried score is the pending total,
 					// which already includes the extra bonus.
 					gamemaster.score_set(xscore.num_up_get());
 				}else{
-					gamemaster.gamestatus_set(1);
-					gamemaster.score_set(0);
-					gamemaster.score_set(0);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PLAY);
+					gamemaster.score_set(GameMaster.SCORE_ZERO);
+					gamemaster.score_set(GameMaster.SCORE_ZERO);
 				}
 				// Everything is rebuilt and started again in the same order as the constructor and
 				// Load use.
@@ -1288,16 +1288,16 @@ namespace Pair_ELNERO
 			}
 			// After a loss in arcade mode, play restarts at level 1 with the score at 0. Other
 			// modes keep the level and reset only the score.
-			if(gamemaster.gamestatus_get() == 3 && xscore.directive_get() == 0 && xscore.self_status_get() == 20)
+			if(gamemaster.gamestatus_get() == GameMaster.GAMESTATUS_TIMEUP && xscore.directive_get() == XScore.DIRECTIVE_NULL && xscore.self_status_get() == XScore.SELF_STATUS_UPPS)
 			{
-				if(gamemaster.playmode_get() == 1)
+				if(gamemaster.playmode_get() == GameMaster.PLAYMODE_A)
 				{
 					gamemaster.level_set(1);
-					gamemaster.gamestatus_set(1);
-					gamemaster.score_set(0);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PLAY);
+					gamemaster.score_set(GameMaster.SCORE_ZERO);
 				}else{
-					gamemaster.gamestatus_set(1);
-					gamemaster.score_set(0);
+					gamemaster.gamestatus_set(GameMaster.GAMESTATUS_PLAY);
+					gamemaster.score_set(GameMaster.SCORE_ZERO);
 				}
 				control_init();
 				game_unit_init();

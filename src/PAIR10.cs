@@ -203,7 +203,7 @@ namespace Pair_ELNERO
 			cbMode.Items.Add(xoptioncontent_article.article_xoptioncontent_get(2));
 			// Saved mode "1" maps to index 0; any other value, including "2", maps to index 1. A
 			// value that is not numeric makes Convert.ToInt32 throw.
-			if(Convert.ToInt32(gameregistry.Option_Mode) == 1)
+			if(Convert.ToInt32(gameregistry.Option_Mode) == GameMaster.PLAYMODE_A)
 				cbMode.SelectedIndex = 0;
 			else
 				cbMode.SelectedIndex = 1;
@@ -289,7 +289,7 @@ namespace Pair_ELNERO
 			cbSound.Items.Add(xoptioncontent_article.article_xoptioncontent_get(7));
 			// Saved sound "1" selects the first entry; any other value selects the second.
 			cbSound.SelectedIndex = 0;
-			if(Convert.ToInt32(gameregistry.Option_Sound) == 1)
+			if(Convert.ToInt32(gameregistry.Option_Sound) == GameMaster.SOUND_ON)
 				cbSound.SelectedIndex = 0;
 			else
 				cbSound.SelectedIndex = 1;
@@ -356,12 +356,12 @@ namespace Pair_ELNERO
 		}
 		public void game_unit_start()
 		{
-			this.xoptionbk.directive_receive(10);
-			this.xoptioncaption_mode.directive_receive(10);
-			this.xoptioncaption_level.directive_receive(10);
-			this.xoptioncaption_lang.directive_receive(10);
-			this.xoptioncaption_style.directive_receive(10);
-			this.xoptioncaption_sound.directive_receive(10);
+			this.xoptionbk.directive_receive(XOptionBk.DIRECTIVE_INIT);
+			this.xoptioncaption_mode.directive_receive(XOptionCaption.DIRECTIVE_INIT);
+			this.xoptioncaption_level.directive_receive(XOptionCaption.DIRECTIVE_INIT);
+			this.xoptioncaption_lang.directive_receive(XOptionCaption.DIRECTIVE_INIT);
+			this.xoptioncaption_style.directive_receive(XOptionCaption.DIRECTIVE_INIT);
+			this.xoptioncaption_sound.directive_receive(XOptionCaption.DIRECTIVE_INIT);
 		}
 		private void game_unit_directived()
 		{
@@ -380,14 +380,14 @@ namespace Pair_ELNERO
 			this.xoptioncaption_style.directive_time_run();
 			this.xoptioncaption_sound.directive_time_run();
 
-			if(this.xoptionbk.image_seq_get() != 0)
+			if(this.xoptionbk.image_seq_get() != XOptionBk.IMAGE_SEQ_NULL)
 			{
 				this.ugxoff.draw_image(
 					this.xoptionbk_image.image_xoptionbk_get(this.xoptionbk.image_seq_get()),
 					this.xoptionbk.frame_x_get(),
 					this.xoptionbk.frame_y_get());
 			}
-			if(this.xoptioncaption_mode.article_seq_get() != 0)
+			if(this.xoptioncaption_mode.article_seq_get() != XOptionCaption.ARTICLE_SEQ_NULL)
 			{
 				this.ugxoff.draw_string(
 					this.xoptioncaption_article.article_xoptioncaption_get(1),
@@ -397,7 +397,7 @@ namespace Pair_ELNERO
 					this.xoptioncaption_mode.frame_w_get(),
 					this.xoptioncaption_mode.frame_h_get());
 			}
-			if(this.xoptioncaption_level.article_seq_get() != 0)
+			if(this.xoptioncaption_level.article_seq_get() != XOptionCaption.ARTICLE_SEQ_NULL)
 			{
 				this.ugxoff.draw_string(
 					this.xoptioncaption_article.article_xoptioncaption_get(2),
@@ -407,7 +407,7 @@ namespace Pair_ELNERO
 					this.xoptioncaption_level.frame_w_get(),
 					this.xoptioncaption_level.frame_h_get());
 			}
-			if(this.xoptioncaption_lang.article_seq_get() != 0)
+			if(this.xoptioncaption_lang.article_seq_get() != XOptionCaption.ARTICLE_SEQ_NULL)
 			{
 				this.ugxoff.draw_string(
 					this.xoptioncaption_article.article_xoptioncaption_get(3),
@@ -417,7 +417,7 @@ namespace Pair_ELNERO
 					this.xoptioncaption_lang.frame_w_get(),
 					this.xoptioncaption_lang.frame_h_get());
 			}
-			if(this.xoptioncaption_style.article_seq_get() != 0)
+			if(this.xoptioncaption_style.article_seq_get() != XOptionCaption.ARTICLE_SEQ_NULL)
 			{
 				this.ugxoff.draw_string(
 					this.xoptioncaption_article.article_xoptioncaption_get(4),
@@ -427,7 +427,7 @@ namespace Pair_ELNERO
 					this.xoptioncaption_style.frame_w_get(),
 					this.xoptioncaption_style.frame_h_get());
 			}
-			if(this.xoptioncaption_sound.article_seq_get() != 0)
+			if(this.xoptioncaption_sound.article_seq_get() != XOptionCaption.ARTICLE_SEQ_NULL)
 			{
 				this.ugxoff.draw_string(
 					this.xoptioncaption_article.article_xoptioncaption_get(5),
@@ -479,25 +479,25 @@ namespace Pair_ELNERO
 		{
 			bOK = true;
 			if(cbMode.SelectedIndex == 0)
-				gameregistry.Option_Mode = "1";
+				gameregistry.Option_Mode = GameRegistry.OPTION_MODE_ARCADE;
 			if(cbMode.SelectedIndex == 1)
-				gameregistry.Option_Mode = "2";
+				gameregistry.Option_Mode = GameRegistry.OPTION_MODE_FREE;
 			if(cbLevel.SelectedIndex == 0)
-				gameregistry.Option_Level = "1";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_1;
 			if(cbLevel.SelectedIndex == 1)
-				gameregistry.Option_Level = "2";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_2;
 			if(cbLevel.SelectedIndex == 2)
-				gameregistry.Option_Level = "3";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_3;
 			if(cbLevel.SelectedIndex == 3)
-				gameregistry.Option_Level = "4";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_4;
 			if(cbLevel.SelectedIndex == 4)
-				gameregistry.Option_Level = "5";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_5;
 			if(cbLevel.SelectedIndex == 5)
-				gameregistry.Option_Level = "6";
+				gameregistry.Option_Level = GameRegistry.OPTION_LEVEL_6;
 			if(cbSound.SelectedIndex == 0)
-				gameregistry.Option_Sound = "1";
+				gameregistry.Option_Sound = GameRegistry.OPTION_SOUND_ON;
 			if(cbSound.SelectedIndex == 1)
-				gameregistry.Option_Sound = "2";
+				gameregistry.Option_Sound = GameRegistry.OPTION_SOUND_OFF;
 			// Game options are committed before the resource settings. The caller rebuilds only
 			// when bOK is true, which is set before anything is written.
 			gameregistry.gameregistery_option_commit();

@@ -209,13 +209,13 @@ namespace Pair_ELNERO
 		}
 		public void game_unit_start()
 		{
-			this.xmainbk.directive_receive(10);
-			this.xmainsele.directive_receive(20);
-			this.xmaincaption_start.directive_receive(10);
-			this.xmaincaption_option.directive_receive(10);
-			this.xmaincaption_hiscore.directive_receive(10);
-			this.xmaincaption_help.directive_receive(10);
-			this.xmaincaption_register.directive_receive(10);
+			this.xmainbk.directive_receive(XMainBk.DIRECTIVE_INIT);
+			this.xmainsele.directive_receive(XMainSele.DIRECTIVE_KEEP);
+			this.xmaincaption_start.directive_receive(XMainCaption.DIRECTIVE_INIT);
+			this.xmaincaption_option.directive_receive(XMainCaption.DIRECTIVE_INIT);
+			this.xmaincaption_hiscore.directive_receive(XMainCaption.DIRECTIVE_INIT);
+			this.xmaincaption_help.directive_receive(XMainCaption.DIRECTIVE_INIT);
+			this.xmaincaption_register.directive_receive(XMainCaption.DIRECTIVE_INIT);
 		}
 		private void game_unit_directived()
 		{
@@ -235,16 +235,16 @@ namespace Pair_ELNERO
 			switch ((int)this.keyboard.KeyCode)
 			{
 				case (int)Keys.Up:
-					if(this.xmainsele.self_status_get() == 20)
-						this.xmainsele.directive_receive(30);
+					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
+						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_GO_U);
 					break;
 				case (int)Keys.Down:
-					if(this.xmainsele.self_status_get() == 20)
-						this.xmainsele.directive_receive(31);
+					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
+						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_GO_D);
 					break;
 				case (int)Keys.Enter:
-					if(this.xmainsele.self_status_get() == 20)
-						this.xmainsele.directive_receive(40);
+					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
+						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_SELE);
 					break;
 				case (int)Keys.Space:
 					break;
@@ -259,7 +259,7 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_directived_rule()
 		{
-			if(this.xmainsele.self_status_get() == 40)
+			if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_SELE)
 			{
 				control_end();
 				// Version 2 sends every choice to the PAIR50 screen instead of the selected item.
@@ -321,7 +321,7 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void game_unit_directived_recover()
 		{
-			if(this.xmainsele.directive_get() != 0)
+			if(this.xmainsele.directive_get() != XMainSele.DIRECTIVE_NULL)
 				this.xmainbk.recover_arrlist_set(
 					new Rectangle(
 						this.xmainsele.frame_x_get(),
@@ -338,7 +338,7 @@ namespace Pair_ELNERO
 			this.xmaincaption_hiscore.directive_time_run();
 			this.xmaincaption_help.directive_time_run();
 			this.xmaincaption_register.directive_time_run();
-			if(this.xmainbk.image_seq_get() != 0)
+			if(this.xmainbk.image_seq_get() != XMainBk.IMAGE_SEQ_NULL)
 			{
 				this.ugxoff.draw_image(
 					this.xmainbk_image.image_xmainbk_get(this.xmainbk.image_seq_get()),
@@ -365,7 +365,7 @@ namespace Pair_ELNERO
 			arl = null;
 			this.xmainbk.recover_arrlist_clear();
 
-			if(this.xmainsele.image_seq_get() != 0)
+			if(this.xmainsele.image_seq_get() != XMainSele.IMAGE_SEQ_NULL)
 			{
 				this.ugxoff.draw_image_ts(
 					this.xmainsele_image.image_xmainsele_get(this.xmainsele.image_seq_get()),
@@ -374,18 +374,18 @@ namespace Pair_ELNERO
 					);
 			}
 			// Sound plays only when the saved sound option is exactly "1".
-			if(this.gameregistry.Option_Sound == "1")
+			if(this.gameregistry.Option_Sound == GameRegistry.OPTION_SOUND_ON)
 			{
-				if(this.xmainsele.sound_seq_get() == 1)
+				if(this.xmainsele.sound_seq_get() == XMainSele.SOUND_SEQ_MOVE)
 				{
 					this.usound_xmainsele_move.Play();
 				}
-				if(this.xmainsele.sound_seq_get() == 2)
+				if(this.xmainsele.sound_seq_get() == XMainSele.SOUND_SEQ_SELE)
 				{
 					this.usound_xmainsele_sele.Play();
 				}
 			}
-			if(this.xmaincaption_start.article_seq_get() != 0)
+			if(this.xmaincaption_start.article_seq_get() != XMainCaption.ARTICLE_SEQ_NULL)
 				this.ugxoff.draw_string(
 					this.xmaincaption_article.article_xmaincaption_get(1),
 					Color.Black,
@@ -393,7 +393,7 @@ namespace Pair_ELNERO
 					this.xmaincaption_start.frame_y_get(),
 					this.xmaincaption_start.frame_w_get(),
 					this.xmaincaption_start.frame_h_get());
-			if(this.xmaincaption_option.article_seq_get() != 0)
+			if(this.xmaincaption_option.article_seq_get() != XMainCaption.ARTICLE_SEQ_NULL)
 				this.ugxoff.draw_string(
 					this.xmaincaption_article.article_xmaincaption_get(2),
 					Color.Black,
@@ -401,7 +401,7 @@ namespace Pair_ELNERO
 					this.xmaincaption_option.frame_y_get(),
 					this.xmaincaption_option.frame_w_get(),
 					this.xmaincaption_option.frame_h_get());
-			if(this.xmaincaption_hiscore.article_seq_get() != 0)
+			if(this.xmaincaption_hiscore.article_seq_get() != XMainCaption.ARTICLE_SEQ_NULL)
 				this.ugxoff.draw_string(
 					this.xmaincaption_article.article_xmaincaption_get(3),
 					Color.Black,
@@ -409,7 +409,7 @@ namespace Pair_ELNERO
 					this.xmaincaption_hiscore.frame_y_get(),
 					this.xmaincaption_hiscore.frame_w_get(),
 					this.xmaincaption_hiscore.frame_h_get());
-			if(this.xmaincaption_help.article_seq_get() != 0)
+			if(this.xmaincaption_help.article_seq_get() != XMainCaption.ARTICLE_SEQ_NULL)
 				this.ugxoff.draw_string(
 					this.xmaincaption_article.article_xmaincaption_get(4),
 					Color.Black,
@@ -417,7 +417,7 @@ namespace Pair_ELNERO
 					this.xmaincaption_help.frame_y_get(),
 					this.xmaincaption_help.frame_w_get(),
 					this.xmaincaption_help.frame_h_get());
-			if(this.xmaincaption_register.article_seq_get() != 0)
+			if(this.xmaincaption_register.article_seq_get() != XMainCaption.ARTICLE_SEQ_NULL)
 				this.ugxoff.draw_string(
 					this.xmaincaption_article.article_xmaincaption_get(5),
 					Color.Black,
@@ -475,9 +475,9 @@ namespace Pair_ELNERO
 		/// </summary>
 		private void mnuR_Click(object sender, System.EventArgs e)
 		{
-			if(this.xmainsele.self_status_get() == 20)
+			if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
 			{
-				this.xmainsele.directive_receive(40);
+				this.xmainsele.directive_receive(XMainSele.DIRECTIVE_SELE);
 			}
 		}
 	}

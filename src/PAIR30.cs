@@ -129,7 +129,7 @@ namespace Pair_ELNERO {
 			cbMode.Items.Add(xhiscorecontent_article.article_xhiscorecontent_get(2));
 
 			// An Option_Mode of 1 selects the first entry and any other value selects the second.
-			if(System.Convert.ToInt32(gameregistry.Option_Mode)==1) {
+			if(System.Convert.ToInt32(gameregistry.Option_Mode)==GameMaster.PLAYMODE_A) {
 				cbMode.SelectedIndex=0;
 			} else {
 				cbMode.SelectedIndex=1;
@@ -174,35 +174,35 @@ namespace Pair_ELNERO {
 		/// </summary>
 		private void cbmode_change() {
 			if(cbMode.SelectedIndex==0) {
-				xhiscorenum_arcade_s1.directive_receive(20);
-				xhiscorenum_arcade_s2.directive_receive(20);
-				xhiscorenum_arcade_s3.directive_receive(20);
-				xhiscorenum_arcade_s4.directive_receive(20);
-				xhiscorenum_arcade_s5.directive_receive(20);
-				xhiscorenum_arcade_s6.directive_receive(20);
+				xhiscorenum_arcade_s1.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_arcade_s2.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_arcade_s3.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_arcade_s4.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_arcade_s5.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_arcade_s6.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
 
-				xhiscorenum_free_s1.directive_receive(30);
-				xhiscorenum_free_s2.directive_receive(30);
-				xhiscorenum_free_s3.directive_receive(30);
-				xhiscorenum_free_s4.directive_receive(30);
-				xhiscorenum_free_s5.directive_receive(30);
-				xhiscorenum_free_s6.directive_receive(30);
+				xhiscorenum_free_s1.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_free_s2.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_free_s3.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_free_s4.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_free_s5.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_free_s6.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
 			}
 		
 			if(cbMode.SelectedIndex==1) {
-				xhiscorenum_arcade_s1.directive_receive(30);
-				xhiscorenum_arcade_s2.directive_receive(30);
-				xhiscorenum_arcade_s3.directive_receive(30);
-				xhiscorenum_arcade_s4.directive_receive(30);
-				xhiscorenum_arcade_s5.directive_receive(30);
-				xhiscorenum_arcade_s6.directive_receive(30);
+				xhiscorenum_arcade_s1.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_arcade_s2.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_arcade_s3.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_arcade_s4.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_arcade_s5.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+				xhiscorenum_arcade_s6.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
 
-				xhiscorenum_free_s1.directive_receive(20);
-				xhiscorenum_free_s2.directive_receive(20);
-				xhiscorenum_free_s3.directive_receive(20);
-				xhiscorenum_free_s4.directive_receive(20);
-				xhiscorenum_free_s5.directive_receive(20);
-				xhiscorenum_free_s6.directive_receive(20);
+				xhiscorenum_free_s1.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_free_s2.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_free_s3.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_free_s4.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_free_s5.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
+				xhiscorenum_free_s6.directive_receive(XHiscoreNum.DIRECTIVE_SHOW);
 			}
 		}
 
@@ -263,31 +263,31 @@ namespace Pair_ELNERO {
 			xhiscorenum_free_s5.num_set(System.Convert.ToInt32(gameregistry.hiscore_free_s5));
 			xhiscorenum_free_s6.num_set(System.Convert.ToInt32(gameregistry.hiscore_free_s6));
 	
-			xhiscorebk.directive_receive(10);
+			xhiscorebk.directive_receive(XHiscoreBk.DIRECTIVE_INIT);
 
-			xhiscorecaption_l1.directive_receive(10);
-			xhiscorecaption_l2.directive_receive(10);
-			xhiscorecaption_l3.directive_receive(10);
-			xhiscorecaption_l4.directive_receive(10);
-			xhiscorecaption_l5.directive_receive(10);
-			xhiscorecaption_l6.directive_receive(10);
+			xhiscorecaption_l1.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
+			xhiscorecaption_l2.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
+			xhiscorecaption_l3.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
+			xhiscorecaption_l4.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
+			xhiscorecaption_l5.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
+			xhiscorecaption_l6.directive_receive(XHiscoreCaption.DIRECTIVE_INIT);
 
 			// All twelve score units get 30 here, and the cbmode_change call at the end then
 			// overrides them to match the selected mode. Dropping that call would leave both sets
 			// with the same directive.
-			xhiscorenum_arcade_s1.directive_receive(30);
-			xhiscorenum_arcade_s2.directive_receive(30);
-			xhiscorenum_arcade_s3.directive_receive(30);
-			xhiscorenum_arcade_s4.directive_receive(30);
-			xhiscorenum_arcade_s5.directive_receive(30);
-			xhiscorenum_arcade_s6.directive_receive(30);
+			xhiscorenum_arcade_s1.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_arcade_s2.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_arcade_s3.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_arcade_s4.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_arcade_s5.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_arcade_s6.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
 			
-			xhiscorenum_free_s1.directive_receive(30);
-			xhiscorenum_free_s2.directive_receive(30);
-			xhiscorenum_free_s3.directive_receive(30);
-			xhiscorenum_free_s4.directive_receive(30);
-			xhiscorenum_free_s5.directive_receive(30);
-			xhiscorenum_free_s6.directive_receive(30);
+			xhiscorenum_free_s1.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_free_s2.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_free_s3.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_free_s4.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_free_s5.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
+			xhiscorenum_free_s6.directive_receive(XHiscoreNum.DIRECTIVE_HIDE);
 
 			cbmode_change();
 		}
@@ -302,19 +302,19 @@ namespace Pair_ELNERO {
 		/// this would leave digits from the other mode under the new ones.
 		/// </summary>
 		private void game_unit_directived_recover() {
-			if(xhiscorenum_arcade_s1.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s1.frame_x_get(), xhiscorenum_arcade_s1.frame_y_get(), xhiscorenum_arcade_s1.frame_w_get(), xhiscorenum_arcade_s1.frame_h_get()));
-			if(xhiscorenum_arcade_s2.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s2.frame_x_get(), xhiscorenum_arcade_s2.frame_y_get(), xhiscorenum_arcade_s2.frame_w_get(), xhiscorenum_arcade_s2.frame_h_get()));
-			if(xhiscorenum_arcade_s3.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s3.frame_x_get(), xhiscorenum_arcade_s3.frame_y_get(), xhiscorenum_arcade_s3.frame_w_get(), xhiscorenum_arcade_s3.frame_h_get()));
-			if(xhiscorenum_arcade_s4.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s4.frame_x_get(), xhiscorenum_arcade_s4.frame_y_get(), xhiscorenum_arcade_s4.frame_w_get(), xhiscorenum_arcade_s4.frame_h_get()));
-			if(xhiscorenum_arcade_s5.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s5.frame_x_get(), xhiscorenum_arcade_s5.frame_y_get(), xhiscorenum_arcade_s5.frame_w_get(), xhiscorenum_arcade_s5.frame_h_get()));
-			if(xhiscorenum_arcade_s6.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s6.frame_x_get(), xhiscorenum_arcade_s6.frame_y_get(), xhiscorenum_arcade_s6.frame_w_get(), xhiscorenum_arcade_s6.frame_h_get()));
+			if(xhiscorenum_arcade_s1.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s1.frame_x_get(), xhiscorenum_arcade_s1.frame_y_get(), xhiscorenum_arcade_s1.frame_w_get(), xhiscorenum_arcade_s1.frame_h_get()));
+			if(xhiscorenum_arcade_s2.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s2.frame_x_get(), xhiscorenum_arcade_s2.frame_y_get(), xhiscorenum_arcade_s2.frame_w_get(), xhiscorenum_arcade_s2.frame_h_get()));
+			if(xhiscorenum_arcade_s3.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s3.frame_x_get(), xhiscorenum_arcade_s3.frame_y_get(), xhiscorenum_arcade_s3.frame_w_get(), xhiscorenum_arcade_s3.frame_h_get()));
+			if(xhiscorenum_arcade_s4.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s4.frame_x_get(), xhiscorenum_arcade_s4.frame_y_get(), xhiscorenum_arcade_s4.frame_w_get(), xhiscorenum_arcade_s4.frame_h_get()));
+			if(xhiscorenum_arcade_s5.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s5.frame_x_get(), xhiscorenum_arcade_s5.frame_y_get(), xhiscorenum_arcade_s5.frame_w_get(), xhiscorenum_arcade_s5.frame_h_get()));
+			if(xhiscorenum_arcade_s6.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_arcade_s6.frame_x_get(), xhiscorenum_arcade_s6.frame_y_get(), xhiscorenum_arcade_s6.frame_w_get(), xhiscorenum_arcade_s6.frame_h_get()));
 
-			if(xhiscorenum_free_s1.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s1.frame_x_get(), xhiscorenum_free_s1.frame_y_get(), xhiscorenum_free_s1.frame_w_get(), xhiscorenum_free_s1.frame_h_get()));
-			if(xhiscorenum_free_s2.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s2.frame_x_get(), xhiscorenum_free_s2.frame_y_get(), xhiscorenum_free_s2.frame_w_get(), xhiscorenum_free_s2.frame_h_get()));
-			if(xhiscorenum_free_s3.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s3.frame_x_get(), xhiscorenum_free_s3.frame_y_get(), xhiscorenum_free_s3.frame_w_get(), xhiscorenum_free_s3.frame_h_get()));
-			if(xhiscorenum_free_s4.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s4.frame_x_get(), xhiscorenum_free_s4.frame_y_get(), xhiscorenum_free_s4.frame_w_get(), xhiscorenum_free_s4.frame_h_get()));
-			if(xhiscorenum_free_s5.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s5.frame_x_get(), xhiscorenum_free_s5.frame_y_get(), xhiscorenum_free_s5.frame_w_get(), xhiscorenum_free_s5.frame_h_get()));
-			if(xhiscorenum_free_s6.directive_get()!=0) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s6.frame_x_get(), xhiscorenum_free_s6.frame_y_get(), xhiscorenum_free_s6.frame_w_get(), xhiscorenum_free_s6.frame_h_get()));
+			if(xhiscorenum_free_s1.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s1.frame_x_get(), xhiscorenum_free_s1.frame_y_get(), xhiscorenum_free_s1.frame_w_get(), xhiscorenum_free_s1.frame_h_get()));
+			if(xhiscorenum_free_s2.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s2.frame_x_get(), xhiscorenum_free_s2.frame_y_get(), xhiscorenum_free_s2.frame_w_get(), xhiscorenum_free_s2.frame_h_get()));
+			if(xhiscorenum_free_s3.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s3.frame_x_get(), xhiscorenum_free_s3.frame_y_get(), xhiscorenum_free_s3.frame_w_get(), xhiscorenum_free_s3.frame_h_get()));
+			if(xhiscorenum_free_s4.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s4.frame_x_get(), xhiscorenum_free_s4.frame_y_get(), xhiscorenum_free_s4.frame_w_get(), xhiscorenum_free_s4.frame_h_get()));
+			if(xhiscorenum_free_s5.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s5.frame_x_get(), xhiscorenum_free_s5.frame_y_get(), xhiscorenum_free_s5.frame_w_get(), xhiscorenum_free_s5.frame_h_get()));
+			if(xhiscorenum_free_s6.directive_get()!=XHiscoreNum.DIRECTIVE_NULL) xhiscorebk.recover_arrlist_set(new Rectangle(xhiscorenum_free_s6.frame_x_get(), xhiscorenum_free_s6.frame_y_get(), xhiscorenum_free_s6.frame_w_get(), xhiscorenum_free_s6.frame_h_get()));
 		}
 
 		/// <summary>
@@ -348,7 +348,7 @@ namespace Pair_ELNERO {
 
 			// An image_seq of 0 means no full background is drawn this tick. Only the queued
 			// rectangles get repainted then.
-			if(xhiscorebk.image_seq_get()!=0) ugxoff.draw_image(xhiscorebk_image.image_xhiscorebk_get(xhiscorebk.image_seq_get()), xhiscorebk.frame_x_get(), xhiscorebk.frame_y_get());
+			if(xhiscorebk.image_seq_get()!=XHiscoreBk.IMAGE_SEQ_NULL) ugxoff.draw_image(xhiscorebk_image.image_xhiscorebk_get(xhiscorebk.image_seq_get()), xhiscorebk.frame_x_get(), xhiscorebk.frame_y_get());
 			System.Collections.ArrayList lst_recover=xhiscorebk.recover_arrlist_get();
 			for(int ix=0;ix<=lst_recover.Count-1;ix++) {
 				Rectangle rect=(Rectangle)(lst_recover[ix]);
@@ -359,27 +359,27 @@ namespace Pair_ELNERO {
 			// tick in which it was queued.
 			xhiscorebk.recover_arrlist_clear();
 
-			if(xhiscorecaption_l1.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(1), Color.Black, xhiscorecaption_l1.frame_x_get(), xhiscorecaption_l1.frame_y_get(), xhiscorecaption_l1.frame_w_get(), xhiscorecaption_l1.frame_h_get());
-			if(xhiscorecaption_l2.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(2), Color.Black, xhiscorecaption_l2.frame_x_get(), xhiscorecaption_l2.frame_y_get(), xhiscorecaption_l2.frame_w_get(), xhiscorecaption_l2.frame_h_get());
-			if(xhiscorecaption_l3.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(3), Color.Black, xhiscorecaption_l3.frame_x_get(), xhiscorecaption_l3.frame_y_get(), xhiscorecaption_l3.frame_w_get(), xhiscorecaption_l3.frame_h_get());
-			if(xhiscorecaption_l4.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(4), Color.Black, xhiscorecaption_l4.frame_x_get(), xhiscorecaption_l4.frame_y_get(), xhiscorecaption_l4.frame_w_get(), xhiscorecaption_l4.frame_h_get());
-			if(xhiscorecaption_l5.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(5), Color.Black, xhiscorecaption_l5.frame_x_get(), xhiscorecaption_l5.frame_y_get(), xhiscorecaption_l5.frame_w_get(), xhiscorecaption_l5.frame_h_get());
-			if(xhiscorecaption_l6.article_seq_get()!=0) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(6), Color.Black, xhiscorecaption_l6.frame_x_get(), xhiscorecaption_l6.frame_y_get(), xhiscorecaption_l6.frame_w_get(), xhiscorecaption_l6.frame_h_get());
+			if(xhiscorecaption_l1.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(1), Color.Black, xhiscorecaption_l1.frame_x_get(), xhiscorecaption_l1.frame_y_get(), xhiscorecaption_l1.frame_w_get(), xhiscorecaption_l1.frame_h_get());
+			if(xhiscorecaption_l2.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(2), Color.Black, xhiscorecaption_l2.frame_x_get(), xhiscorecaption_l2.frame_y_get(), xhiscorecaption_l2.frame_w_get(), xhiscorecaption_l2.frame_h_get());
+			if(xhiscorecaption_l3.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(3), Color.Black, xhiscorecaption_l3.frame_x_get(), xhiscorecaption_l3.frame_y_get(), xhiscorecaption_l3.frame_w_get(), xhiscorecaption_l3.frame_h_get());
+			if(xhiscorecaption_l4.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(4), Color.Black, xhiscorecaption_l4.frame_x_get(), xhiscorecaption_l4.frame_y_get(), xhiscorecaption_l4.frame_w_get(), xhiscorecaption_l4.frame_h_get());
+			if(xhiscorecaption_l5.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(5), Color.Black, xhiscorecaption_l5.frame_x_get(), xhiscorecaption_l5.frame_y_get(), xhiscorecaption_l5.frame_w_get(), xhiscorecaption_l5.frame_h_get());
+			if(xhiscorecaption_l6.article_seq_get()!=XHiscoreCaption.ARTICLE_SEQ_NULL) ugxoff.draw_string(xhiscorecaption_article.article_xhiscorecaption_get(6), Color.Black, xhiscorecaption_l6.frame_x_get(), xhiscorecaption_l6.frame_y_get(), xhiscorecaption_l6.frame_w_get(), xhiscorecaption_l6.frame_h_get());
 
 			// The check compares against the literal text "null", not a null reference.
-			if(xhiscorenum_arcade_s1.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s1.num_get().ToString(), Color.Black, xhiscorenum_arcade_s1.frame_x_get(), xhiscorenum_arcade_s1.frame_y_get(), xhiscorenum_arcade_s1.frame_w_get(), xhiscorenum_arcade_s1.frame_h_get());
-			if(xhiscorenum_arcade_s2.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s2.num_get().ToString(), Color.Black, xhiscorenum_arcade_s2.frame_x_get(), xhiscorenum_arcade_s2.frame_y_get(), xhiscorenum_arcade_s2.frame_w_get(), xhiscorenum_arcade_s2.frame_h_get());
-			if(xhiscorenum_arcade_s3.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s3.num_get().ToString(), Color.Black, xhiscorenum_arcade_s3.frame_x_get(), xhiscorenum_arcade_s3.frame_y_get(), xhiscorenum_arcade_s3.frame_w_get(), xhiscorenum_arcade_s3.frame_h_get());
-			if(xhiscorenum_arcade_s4.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s4.num_get().ToString(), Color.Black, xhiscorenum_arcade_s4.frame_x_get(), xhiscorenum_arcade_s4.frame_y_get(), xhiscorenum_arcade_s4.frame_w_get(), xhiscorenum_arcade_s4.frame_h_get());
-			if(xhiscorenum_arcade_s5.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s5.num_get().ToString(), Color.Black, xhiscorenum_arcade_s5.frame_x_get(), xhiscorenum_arcade_s5.frame_y_get(), xhiscorenum_arcade_s5.frame_w_get(), xhiscorenum_arcade_s5.frame_h_get());
-			if(xhiscorenum_arcade_s6.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_arcade_s6.num_get().ToString(), Color.Black, xhiscorenum_arcade_s6.frame_x_get(), xhiscorenum_arcade_s6.frame_y_get(), xhiscorenum_arcade_s6.frame_w_get(), xhiscorenum_arcade_s6.frame_h_get());
+			if(xhiscorenum_arcade_s1.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s1.num_get().ToString(), Color.Black, xhiscorenum_arcade_s1.frame_x_get(), xhiscorenum_arcade_s1.frame_y_get(), xhiscorenum_arcade_s1.frame_w_get(), xhiscorenum_arcade_s1.frame_h_get());
+			if(xhiscorenum_arcade_s2.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s2.num_get().ToString(), Color.Black, xhiscorenum_arcade_s2.frame_x_get(), xhiscorenum_arcade_s2.frame_y_get(), xhiscorenum_arcade_s2.frame_w_get(), xhiscorenum_arcade_s2.frame_h_get());
+			if(xhiscorenum_arcade_s3.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s3.num_get().ToString(), Color.Black, xhiscorenum_arcade_s3.frame_x_get(), xhiscorenum_arcade_s3.frame_y_get(), xhiscorenum_arcade_s3.frame_w_get(), xhiscorenum_arcade_s3.frame_h_get());
+			if(xhiscorenum_arcade_s4.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s4.num_get().ToString(), Color.Black, xhiscorenum_arcade_s4.frame_x_get(), xhiscorenum_arcade_s4.frame_y_get(), xhiscorenum_arcade_s4.frame_w_get(), xhiscorenum_arcade_s4.frame_h_get());
+			if(xhiscorenum_arcade_s5.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s5.num_get().ToString(), Color.Black, xhiscorenum_arcade_s5.frame_x_get(), xhiscorenum_arcade_s5.frame_y_get(), xhiscorenum_arcade_s5.frame_w_get(), xhiscorenum_arcade_s5.frame_h_get());
+			if(xhiscorenum_arcade_s6.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_arcade_s6.num_get().ToString(), Color.Black, xhiscorenum_arcade_s6.frame_x_get(), xhiscorenum_arcade_s6.frame_y_get(), xhiscorenum_arcade_s6.frame_w_get(), xhiscorenum_arcade_s6.frame_h_get());
 
-			if(xhiscorenum_free_s1.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s1.num_get().ToString(), Color.Black, xhiscorenum_free_s1.frame_x_get(), xhiscorenum_free_s1.frame_y_get(), xhiscorenum_free_s1.frame_w_get(), xhiscorenum_free_s1.frame_h_get());
-			if(xhiscorenum_free_s2.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s2.num_get().ToString(), Color.Black, xhiscorenum_free_s2.frame_x_get(), xhiscorenum_free_s2.frame_y_get(), xhiscorenum_free_s2.frame_w_get(), xhiscorenum_free_s2.frame_h_get());
-			if(xhiscorenum_free_s3.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s3.num_get().ToString(), Color.Black, xhiscorenum_free_s3.frame_x_get(), xhiscorenum_free_s3.frame_y_get(), xhiscorenum_free_s3.frame_w_get(), xhiscorenum_free_s3.frame_h_get());
-			if(xhiscorenum_free_s4.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s4.num_get().ToString(), Color.Black, xhiscorenum_free_s4.frame_x_get(), xhiscorenum_free_s4.frame_y_get(), xhiscorenum_free_s4.frame_w_get(), xhiscorenum_free_s4.frame_h_get());
-			if(xhiscorenum_free_s5.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s5.num_get().ToString(), Color.Black, xhiscorenum_free_s5.frame_x_get(), xhiscorenum_free_s5.frame_y_get(), xhiscorenum_free_s5.frame_w_get(), xhiscorenum_free_s5.frame_h_get());
-			if(xhiscorenum_free_s6.num_unit_get()!="null") ugxoff.draw_string(xhiscorenum_free_s6.num_get().ToString(), Color.Black, xhiscorenum_free_s6.frame_x_get(), xhiscorenum_free_s6.frame_y_get(), xhiscorenum_free_s6.frame_w_get(), xhiscorenum_free_s6.frame_h_get());
+			if(xhiscorenum_free_s1.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s1.num_get().ToString(), Color.Black, xhiscorenum_free_s1.frame_x_get(), xhiscorenum_free_s1.frame_y_get(), xhiscorenum_free_s1.frame_w_get(), xhiscorenum_free_s1.frame_h_get());
+			if(xhiscorenum_free_s2.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s2.num_get().ToString(), Color.Black, xhiscorenum_free_s2.frame_x_get(), xhiscorenum_free_s2.frame_y_get(), xhiscorenum_free_s2.frame_w_get(), xhiscorenum_free_s2.frame_h_get());
+			if(xhiscorenum_free_s3.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s3.num_get().ToString(), Color.Black, xhiscorenum_free_s3.frame_x_get(), xhiscorenum_free_s3.frame_y_get(), xhiscorenum_free_s3.frame_w_get(), xhiscorenum_free_s3.frame_h_get());
+			if(xhiscorenum_free_s4.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s4.num_get().ToString(), Color.Black, xhiscorenum_free_s4.frame_x_get(), xhiscorenum_free_s4.frame_y_get(), xhiscorenum_free_s4.frame_w_get(), xhiscorenum_free_s4.frame_h_get());
+			if(xhiscorenum_free_s5.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s5.num_get().ToString(), Color.Black, xhiscorenum_free_s5.frame_x_get(), xhiscorenum_free_s5.frame_y_get(), xhiscorenum_free_s5.frame_w_get(), xhiscorenum_free_s5.frame_h_get());
+			if(xhiscorenum_free_s6.num_unit_get() != BNumeric.NUM_UNIT_NULL) ugxoff.draw_string(xhiscorenum_free_s6.num_get().ToString(), Color.Black, xhiscorenum_free_s6.frame_x_get(), xhiscorenum_free_s6.frame_y_get(), xhiscorenum_free_s6.frame_w_get(), xhiscorenum_free_s6.frame_h_get());
 
 			// This single blit to the window Graphics is the only on-screen drawing, so every
 			// frame appears at once.

@@ -267,16 +267,16 @@ namespace Pair_ELNERO
 		{
 
 			//game unit 
-			xhelpbk.directive_receive(10);
-			xhelpcaption_content.directive_receive(10);
-			xhelpcaption_up.directive_receive(10);
-			xhelpcaption_down.directive_receive(10);
-			xhelpcaption_left.directive_receive(10);
-			xhelpcaption_right.directive_receive(10);
-			xhelpcaption_open.directive_receive(10);
-			xhelpcaption_t.directive_receive(10);
-			xhelpcaption_m.directive_receive(10);
-			xhelpcaption_s.directive_receive(10);
+			xhelpbk.directive_receive(XHelpBk.DIRECTIVE_INIT);
+			xhelpcaption_content.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_up.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_down.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_left.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_right.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_open.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_t.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_m.directive_receive(XHelpCaption.DIRECTIVE_INIT);
+			xhelpcaption_s.directive_receive(XHelpCaption.DIRECTIVE_INIT);
 
 		} //game_unit_start ;
 
@@ -308,7 +308,7 @@ namespace Pair_ELNERO
 			xhelpcaption_s.directive_time_run();
 
 			//bk
-			if( xhelpbk.image_seq_get() != 0 ) 
+			if( xhelpbk.image_seq_get() != XHelpBk.IMAGE_SEQ_NULL ) 
 			{
 				ugxoff.draw_image(xhelpbk_image.image_xhelpbk_get(
 					xhelpbk.image_seq_get()),
@@ -317,7 +317,7 @@ namespace Pair_ELNERO
 			}
 
 			//up
-			if( xhelpcaption_up.article_seq_get() != 0 ) 
+			if( xhelpcaption_up.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				// Caption articles 2 to 9 map in order to up, down, left, right, open, t, m and s.
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(2),
@@ -329,7 +329,7 @@ namespace Pair_ELNERO
 			}
 
 			//down
-			if( xhelpcaption_down.article_seq_get() != 0 ) 
+			if( xhelpcaption_down.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(3),
 					Color.Black,
@@ -340,7 +340,7 @@ namespace Pair_ELNERO
 			}
 
 			//left
-			if( xhelpcaption_left.article_seq_get() != 0 ) 
+			if( xhelpcaption_left.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(4),
 					Color.Black,
@@ -351,7 +351,7 @@ namespace Pair_ELNERO
 			}
 
 			//right
-			if( xhelpcaption_right.article_seq_get() != 0 ) 
+			if( xhelpcaption_right.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(5),
 					Color.Black,
@@ -362,7 +362,7 @@ namespace Pair_ELNERO
 			}
 
 			//open
-			if( xhelpcaption_open.article_seq_get() != 0 ) 
+			if( xhelpcaption_open.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				// The open caption is drawn in white. All the others are black.
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(6),
@@ -374,7 +374,7 @@ namespace Pair_ELNERO
 			}
 
 			//T
-			if( xhelpcaption_t.article_seq_get() != 0 ) 
+			if( xhelpcaption_t.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(7),
 					Color.Black,
@@ -385,7 +385,7 @@ namespace Pair_ELNERO
 			}
 
 			//M
-			if( xhelpcaption_m.article_seq_get() != 0 ) 
+			if( xhelpcaption_m.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(8),
 					Color.Black,
@@ -396,7 +396,7 @@ namespace Pair_ELNERO
 			}
 
 			//S
-			if( xhelpcaption_s.article_seq_get() != 0 ) 
+			if( xhelpcaption_s.article_seq_get() != XHelpCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xhelpcaption_article.article_xhelpcaption_get(9),
 					Color.Black,

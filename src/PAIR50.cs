@@ -291,24 +291,24 @@ namespace Pair_ELNERO
 			xplaytimes.num_set(Convert.ToInt64(sysregistry.Sys_Playtimes));
 
 			//control receive
-			xregbk.directive_receive(10);
-			xregcaption_username.directive_receive(10);
-			xregcaption_activecode.directive_receive(10);
+			xregbk.directive_receive(XRegBk.DIRECTIVE_INIT);
+			xregcaption_username.directive_receive(XRegCaption.DIRECTIVE_INIT);
+			xregcaption_activecode.directive_receive(XRegCaption.DIRECTIVE_INIT);
 			if( sysregistry.Sys_Version == 3 )
 			{
-				xregcaption_reg_ok.directive_receive(10);
+				xregcaption_reg_ok.directive_receive(XRegCaption.DIRECTIVE_INIT);
 			}
 			else
 			{
-				xregcaption_reg_no.directive_receive(10);
+				xregcaption_reg_no.directive_receive(XRegCaption.DIRECTIVE_INIT);
 			}
 			
 			// The play-count unit gets directive 30 when registered and 20 otherwise, while every
 			// other unit gets 10.
 			if( sysregistry.Sys_Version == 3 )
-				xplaytimes.directive_receive(30);			
+				xplaytimes.directive_receive(XPlayTimes.DIRECTIVE_HIDE);			
 			else
-				xplaytimes.directive_receive(20);
+				xplaytimes.directive_receive(XPlayTimes.DIRECTIVE_SHOW);
 				
 		}
 
@@ -333,7 +333,7 @@ namespace Pair_ELNERO
 
 
 			//bk
-			if( xregbk.image_seq_get() != 0 ) 
+			if( xregbk.image_seq_get() != XRegBk.IMAGE_SEQ_NULL ) 
 			{
 				ugxoff.draw_image(xregbk_image.image_xregbk_get(
 					xregbk.image_seq_get()),
@@ -342,7 +342,7 @@ namespace Pair_ELNERO
 			}
 
 			//username
-			if( xregcaption_username.article_seq_get() != 0 ) 
+			if( xregcaption_username.article_seq_get() != XRegCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xregcaption_article.article_xregcaption_get(1),
 					Color.Black,
@@ -353,7 +353,7 @@ namespace Pair_ELNERO
 			}
 
 			//activecode
-			if( xregcaption_activecode.article_seq_get() != 0 ) 
+			if( xregcaption_activecode.article_seq_get() != XRegCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xregcaption_article.article_xregcaption_get(2),
 					Color.Black,
@@ -365,7 +365,7 @@ namespace Pair_ELNERO
 
 
 			//reg ok
-			if( xregcaption_reg_ok.article_seq_get() != 0 ) 
+			if( xregcaption_reg_ok.article_seq_get() != XRegCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xregcaption_article.article_xregcaption_get(3),
 					Color.Black,
@@ -376,7 +376,7 @@ namespace Pair_ELNERO
 			}
 
 			//reg no
-			if( xregcaption_reg_no.article_seq_get() != 0 ) 
+			if( xregcaption_reg_no.article_seq_get() != XRegCaption.ARTICLE_SEQ_NULL ) 
 			{
 				ugxoff.draw_string(xregcaption_article.article_xregcaption_get(4),
 					Color.Black,
@@ -387,7 +387,7 @@ namespace Pair_ELNERO
 			}
 
 			//play times
-			if( xplaytimes.num_unit_get() != "null" ) 
+			if( xplaytimes.num_unit_get() != BNumeric.NUM_UNIT_NULL ) 
 			{
 				ugxoff.draw_string(xplaytimes.num_get().ToString(),
 					Color.Red,
