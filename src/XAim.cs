@@ -17,13 +17,13 @@ namespace Pair_ELNERO
         public const int AIM_OPEN_TOTAL_NULL = 0;
         public const int AIM_OPEN_TOTAL_ZERO = 0;
         public const int DIRECTIVE_FINISH = 30;
-        public const int DIRECTIVE_GO_D = 0x17;
+        public const int DIRECTIVE_GO_D = 23;
         public const int DIRECTIVE_GO_L = 20;
-        public const int DIRECTIVE_GO_R = 0x15;
-        public const int DIRECTIVE_GO_U = 0x16;
+        public const int DIRECTIVE_GO_R = 21;
+        public const int DIRECTIVE_GO_U = 22;
         public const int DIRECTIVE_INIT = 10;
         public const int DIRECTIVE_KEEP = 11;
-        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 0x63;
+        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 99;
         public const int IMAGE_SEQ_ACT_01 = 1;
         public const int IMAGE_SEQ_ACT_02 = 2;
         public const int IMAGE_SEQ_ACT_CL = 3;
@@ -46,21 +46,21 @@ namespace Pair_ELNERO
         /// Tile index step that undoes a vertical wrap: 6 rows of 7 make 42, so the index shifts by
         /// a whole column of rows when the cursor jumps between top and bottom.
         /// </summary>
-        public const int XAIM_AT_ALL_JUMP = 0x2a;
+        public const int XAIM_AT_ALL_JUMP = 42;
         public const int XAIM_AT_COL_JUMP = 1;
         /// <summary>
         /// Tile index range is 0 to 41, six rows of seven tiles.
         /// </summary>
-        public const int XAIM_AT_MAX = 0x29;
+        public const int XAIM_AT_MAX = 41;
         public const int XAIM_AT_MIN = 0;
         public const int XAIM_AT_ROW_JUMP = 7;
-        public const int XAIM_FRAME_H_INIT = 0x19;
-        public const int XAIM_FRAME_W_INIT = 0x19;
+        public const int XAIM_FRAME_H_INIT = 25;
+        public const int XAIM_FRAME_W_INIT = 25;
         public const int XAIM_FRAME_X_INIT = 1;
         /// <summary>
         /// Rightmost frame x: 1 + 6 × 25 = 151, so seven stops across at 25 pixels each.
         /// </summary>
-        public const int XAIM_FRAME_X_MAX = 0x97;
+        public const int XAIM_FRAME_X_MAX = 151;
         public const int XAIM_FRAME_X_MIN = 1;
         public const int XAIM_FRAME_Y_INIT = 15;
         /// <summary>
@@ -68,25 +68,25 @@ namespace Pair_ELNERO
         /// </summary>
         public const int XAIM_FRAME_Y_MAX = 140;
         public const int XAIM_FRAME_Y_MIN = 15;
-        public const int XAIM_UNIT_X_DIS = 0x19;
-        public const int XAIM_UNIT_Y_DIS = 0x19;
+        public const int XAIM_UNIT_X_DIS = 25;
+        public const int XAIM_UNIT_Y_DIS = 25;
 
         public XAim(int x, int y, int w, int h)
         {
             this.frame_xy_set(x, y);
             this.frame_wh_set(w, h);
-            this.self_status_set(0);
-            this.image_seq_set(0);
-            this.sound_seq_set(0);
-            this.aim_at_xpad_set(0);
-            this.aim_open_xpad_set(0);
-            this.aim_open_max_set(3);
-            this.aim_normal_finish_set(0);
-            this.aim_combo_finish_set(0);
-            this.aim_open_total_set(0);
-            this.keeptime_set(10);
-            this.directive_set(0);
-            this.directive_time_set(0);
+            this.self_status_set(SELF_STATUS_NULL);
+            this.image_seq_set(IMAGE_SEQ_NULL);
+            this.sound_seq_set(SOUND_SEQ_NULL);
+            this.aim_at_xpad_set(XAIM_AT_MIN);
+            this.aim_open_xpad_set(AIM_OPEN_NULL);
+            this.aim_open_max_set(AIM_OPEN_MAX_A);
+            this.aim_normal_finish_set(AIM_NORMAL_FINISH_ZERO);
+            this.aim_combo_finish_set(AIM_COMBO_FINISH_ZERO);
+            this.aim_open_total_set(AIM_OPEN_TOTAL_ZERO);
+            this.keeptime_set(KEEPTIME_DEFA);
+            this.directive_set(DIRECTIVE_NULL);
+            this.directive_time_set(DIRECTIVE_TIME_NULL);
         }
 
         public void aim_at_xpad_set(int at_xpad)
@@ -165,25 +165,25 @@ namespace Pair_ELNERO
         /// </summary>
         private void frame_x_check(ref int x)
         {
-            if (x < 1)
+            if (x < XAIM_FRAME_X_MIN)
             {
-                x = 0x97;
+                x = XAIM_FRAME_X_MAX;
             }
-            if (x > 0x97)
+            if (x > XAIM_FRAME_X_MAX)
             {
-                x = 1;
+                x = XAIM_FRAME_X_MIN;
             }
         }
 
         private void frame_y_check(ref int y)
         {
-            if (y < 15)
+            if (y < XAIM_FRAME_Y_MIN)
             {
-                y = 140;
+                y = XAIM_FRAME_Y_MAX;
             }
-            if (y > 140)
+            if (y > XAIM_FRAME_Y_MAX)
             {
-                y = 15;
+                y = XAIM_FRAME_Y_MIN;
             }
         }
 
@@ -200,80 +200,78 @@ namespace Pair_ELNERO
         /// </summary>
         public void directive_time_run()
         {
-            int sStatus = this.self_status_get();
-            int iSeq = this.image_seq_get();
-            int xSeq = this.sound_seq_get();
+            int self_status = this.self_status_get();
+            int image_seq = this.image_seq_get();
+            int sound_seq = this.sound_seq_get();
             int directive = this.directive_get();
             int time = this.directive_time_get();
             // Incrementing before the switch is why every one-shot case matches time 1; case 0 is
             // reached only if time was -1.
             time++;
             // With no directive pending, the image and sound fall back to 0 on every tick.
-            if (directive == 0)
+            if (directive == DIRECTIVE_NULL)
             {
-                iSeq = 0;
-                xSeq = 0;
+                image_seq = IMAGE_SEQ_NULL;
+                sound_seq = SOUND_SEQ_NULL;
             }
             switch (directive)
             {
-                case 10:
+                case DIRECTIVE_INIT:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 10;
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_INIT;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
                 // Keep directive never clears itself: it runs every tick until another directive
                 // replaces it, making the cursor blink.
-                case 11:
-                    sStatus = 20;
-                    int keeptime = this.keeptime;
-                    this.keeptime = keeptime = keeptime + 1;
-                    this.keeptime_set(keeptime);
+                case DIRECTIVE_KEEP:
+                    self_status = SELF_STATUS_KEEP;
+                    this.keeptime_set(this.keeptime + 1);
                     // Swaps between images 1 and 2 every 10 ticks; keeptime is reset to 0 so it
                     // counts afresh.
-                    if (this.keeptime >= 10)
+                    if (this.keeptime >= KEEPTIME_DEFA)
                     {
-                        iSeq = (iSeq == 1) ? 2 : 1;
-                        this.keeptime_set(0);
+                        image_seq = (image_seq == IMAGE_SEQ_ACT_01) ? IMAGE_SEQ_ACT_02 : IMAGE_SEQ_ACT_01;
+                        this.keeptime_set(KEEPTIME_NULL);
                     }
-                    xSeq = 0;
+                    sound_seq = SOUND_SEQ_NULL;
                     break;
 
                 // Step left. Each move hands over to Keep rather than to idle, so the cursor goes
                 // back to blinking after it moves.
-                case 0x14:
+                case DIRECTIVE_GO_L:
                 {
                     int x = this.frame_x_get();
                     int at = this.aim_at_xpad_get();
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            x -= 0x19;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_MOVE;
+                            x -= XAIM_UNIT_X_DIS;
                             at--;
                             // Wrapping from the left edge to the right lands 6 tiles further on in
                             // the same row, so the index gains 7 after the 1 taken off above: a
                             // net +6, e.g. index 7 becomes 13.
-                            if (x < 1)
+                            if (x < XAIM_FRAME_X_MIN)
                             {
-                                x = 0x97;
-                                at += 7;
+                                x = XAIM_FRAME_X_MAX;
+                                at += XAIM_AT_ROW_JUMP;
                             }
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 11;
-                            time = 0;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_KEEP;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     // Written back unconditionally; outside time 1 the values are unchanged
@@ -282,129 +280,129 @@ namespace Pair_ELNERO
                     this.aim_at_xpad_set(at);
                     break;
                 }
-                case 0x15:
+                case DIRECTIVE_GO_R:
                 {
                     int x = this.frame_x_get();
                     int at = this.aim_at_xpad_get();
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            x += 0x19;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_MOVE;
+                            x += XAIM_UNIT_X_DIS;
                             at++;
                             // Wrapping from the right edge lands on the row start: a net -6, e.g.
                             // index 13 becomes 7.
-                            if (x > 0x97)
+                            if (x > XAIM_FRAME_X_MAX)
                             {
-                                x = 1;
-                                at -= 7;
+                                x = XAIM_FRAME_X_MIN;
+                                at -= XAIM_AT_ROW_JUMP;
                             }
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 11;
-                            time = 0;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_KEEP;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     this.frame_x_set(x);
                     this.aim_at_xpad_set(at);
                     break;
                 }
-                case 0x16:
+                case DIRECTIVE_GO_U:
                 {
                     int y = this.frame_y_get();
                     int at = this.aim_at_xpad_get();
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            y -= 0x19;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_MOVE;
+                            y -= XAIM_UNIT_Y_DIS;
                             // A row holds 7 tiles, so moving up or down shifts the index by 7.
-                            at -= 7;
-                            if (y < 15)
+                            at -= XAIM_AT_ROW_JUMP;
+                            if (y < XAIM_FRAME_Y_MIN)
                             {
-                                y = 140;
+                                y = XAIM_FRAME_Y_MAX;
                                 // From the top row to the bottom: net +35, e.g. index 3 becomes
                                 // 38.
-                                at += 0x2a;
+                                at += XAIM_AT_ALL_JUMP;
                             }
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 11;
-                            time = 0;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_KEEP;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     this.frame_y_set(y);
                     this.aim_at_xpad_set(at);
                     break;
                 }
-                case 0x17:
+                case DIRECTIVE_GO_D:
                 {
                     int y = this.frame_y_get();
                     int at = this.aim_at_xpad_get();
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            y += 0x19;
-                            at += 7;
-                            if (y > 140)
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_MOVE;
+                            y += XAIM_UNIT_Y_DIS;
+                            at += XAIM_AT_ROW_JUMP;
+                            if (y > XAIM_FRAME_Y_MAX)
                             {
-                                y = 15;
+                                y = XAIM_FRAME_Y_MIN;
                                 // From the bottom row to the top: net -35, e.g. index 38 becomes
                                 // 3.
-                                at -= 0x2a;
+                                at -= XAIM_AT_ALL_JUMP;
                             }
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 11;
-                            time = 0;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_KEEP;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     this.frame_y_set(y);
                     this.aim_at_xpad_set(at);
                     break;
                 }
-                // Finish hides the cursor and sets status 0, not one of the SELF_STATUS values.
-                case 30:
+                // Finish hides the cursor with SELF_STATUS_NULL, none of its own SELF_STATUS values.
+                case DIRECTIVE_FINISH:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 0;
-                            iSeq = 0;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_NULL;
+                            image_seq = IMAGE_SEQ_NULL;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
                 // Restores the image saved by the last completed directive, e.g. after the area
                 // has been redrawn.
-                case 0x63:
+                case DIRECTIVE_RECOVER_LAST_IMAGE:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            iSeq = this.last_image_seq_get();
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            image_seq = this.last_image_seq_get();
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
             }
-            this.self_status_set(sStatus);
-            this.image_seq_set(iSeq);
-            this.sound_seq_set(xSeq);
+            this.self_status_set(self_status);
+            this.image_seq_set(image_seq);
+            this.sound_seq_set(sound_seq);
             this.directive_set(directive);
             this.directive_time_set(time);
         }

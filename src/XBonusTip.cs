@@ -8,10 +8,10 @@ namespace Pair_ELNERO
     {
         public const int DIRECTIVE_HIDE = 30;
         public const int DIRECTIVE_INIT = 10;
-        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 0x63;
-        public const int DIRECTIVE_SHOW_01 = 0x15;
-        public const int DIRECTIVE_SHOW_02 = 0x16;
-        public const int DIRECTIVE_SHOW_03 = 0x17;
+        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 99;
+        public const int DIRECTIVE_SHOW_01 = 21;
+        public const int DIRECTIVE_SHOW_02 = 22;
+        public const int DIRECTIVE_SHOW_03 = 23;
         public const int IMAGE_SEQ_ACT_01 = 1;
         public const int IMAGE_SEQ_ACT_02 = 2;
         public const int IMAGE_SEQ_ACT_03 = 3;
@@ -20,9 +20,9 @@ namespace Pair_ELNERO
         public const int SELF_STATUS_SHOW = 20;
         public const int XBONUSTIP_FRAME_H_INIT = 11;
         public const int XBONUSTIP_FRAME_W_INIT = 11;
-        public const int XBONUSTIP_FRAME_X1_INIT = 0x97;
-        public const int XBONUSTIP_FRAME_X2_INIT = 0xa3;
-        public const int XBONUSTIP_FRAME_X3_INIT = 0xaf;
+        public const int XBONUSTIP_FRAME_X1_INIT = 151;
+        public const int XBONUSTIP_FRAME_X2_INIT = 163;
+        public const int XBONUSTIP_FRAME_X3_INIT = 175;
         public const int XBONUSTIP_FRAME_Y1_INIT = 1;
         public const int XBONUSTIP_FRAME_Y2_INIT = 1;
         public const int XBONUSTIP_FRAME_Y3_INIT = 1;
@@ -31,11 +31,11 @@ namespace Pair_ELNERO
         {
             this.frame_xy_set(x, y);
             this.frame_wh_set(w, h);
-            this.self_status_set(0);
-            this.image_seq_set(0);
-            this.sound_seq_set(0);
-            this.directive_set(0);
-            this.directive_time_set(0);
+            this.self_status_set(SELF_STATUS_NULL);
+            this.image_seq_set(IMAGE_SEQ_NULL);
+            this.sound_seq_set(SOUND_SEQ_NULL);
+            this.directive_set(DIRECTIVE_NULL);
+            this.directive_time_set(DIRECTIVE_TIME_NULL);
         }
 
         /// <summary>
@@ -44,115 +44,115 @@ namespace Pair_ELNERO
         /// </summary>
         public void directive_time_run()
         {
-            int sStatus = this.self_status_get();
-            int iSeq = this.image_seq_get();
-            int xSeq = this.sound_seq_get();
+            int self_status = this.self_status_get();
+            int image_seq = this.image_seq_get();
+            int sound_seq = this.sound_seq_get();
             int directive = this.directive_get();
             int time = this.directive_time_get();
             time++;
             // Idle ticks blank the image and sound.
-            if (directive == 0)
+            if (directive == DIRECTIVE_NULL)
             {
-                iSeq = 0;
-                xSeq = 0;
+                image_seq = IMAGE_SEQ_NULL;
+                sound_seq = SOUND_SEQ_NULL;
             }
             switch (directive)
             {
-                case 10:
+                case DIRECTIVE_INIT:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 10;
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_INIT;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
-                case 0x15:
+                case DIRECTIVE_SHOW_01:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 20;
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_SHOW;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
-                case 0x16:
+                case DIRECTIVE_SHOW_02:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 20;
-                            iSeq = 2;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_SHOW;
+                            image_seq = IMAGE_SEQ_ACT_02;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
-                case 0x17:
+                case DIRECTIVE_SHOW_03:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 20;
-                            iSeq = 3;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_SHOW;
+                            image_seq = IMAGE_SEQ_ACT_03;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
                 // Hide shows image 0 and saves it as the last image, so a later Recover keeps the
                 // marker hidden.
-                case 0x1e:
+                case DIRECTIVE_HIDE:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            iSeq = 0;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_HIDE;
+                            image_seq = IMAGE_SEQ_NULL;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
                 // Brings back whichever Show image was saved last, or 0 if the marker was hidden.
-                case 0x63:
+                case DIRECTIVE_RECOVER_LAST_IMAGE:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            iSeq = this.last_image_seq_get();
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            image_seq = this.last_image_seq_get();
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
             }
-            this.self_status_set(sStatus);
-            this.image_seq_set(iSeq);
-            this.sound_seq_set(xSeq);
+            this.self_status_set(self_status);
+            this.image_seq_set(image_seq);
+            this.sound_seq_set(sound_seq);
             this.directive_set(directive);
             this.directive_time_set(time);
         }

@@ -92,7 +92,6 @@ namespace Pair_ELNERO {
 			int tmpsound;
 			int tmpdirective;
 			int tmpdirectivetime;
-			int i;
 			int j;
 			int k;
 			int l;
@@ -123,10 +122,8 @@ namespace Pair_ELNERO {
 			// and ACT_02. keeptime starts at 10, so the first KEEP tick passes the threshold and
 			// flips straight away.
 			if ((tmpdirective == XMainSele.DIRECTIVE_KEEP)) {
-				i = this.keeptime;
 				tmpstatus = XMainSele.SELF_STATUS_KEEP;
-				this.keeptime = ++i;
-				this.keeptime_set(i);
+				this.keeptime_set(this.keeptime + 1);
 				if ((this.keeptime >= XMainSele.KEEPTIME_DEFA)) {
 					if ((tmpimage == XMainSele.IMAGE_SEQ_ACT_01)) {
 						tmpimage = XMainSele.IMAGE_SEQ_ACT_02;
@@ -145,7 +142,7 @@ namespace Pair_ELNERO {
 					case XMainSele.DIRECTIVE_TIME_ZERO:
 					case XMainSele.DIRECTIVE_TIME_01:
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
-						j = (j - Pair_ELNERO.XMainSele.XMAINSELE_UNIT_Y_DIS);
+						j = (j - XMainSele.XMAINSELE_UNIT_Y_DIS);
 						k--;
 						// Going up past the first entry wraps to the last, at 63 + 4 × 19 = 139.
 						if ((j < XMainSele.XMAINSELE_FRAME_Y_MIN)) {
@@ -170,7 +167,7 @@ namespace Pair_ELNERO {
 					case XMainSele.DIRECTIVE_TIME_ZERO:
 					case XMainSele.DIRECTIVE_TIME_01:
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
-						l = (l + Pair_ELNERO.XMainSele.XMAINSELE_UNIT_Y_DIS);
+						l = (l + XMainSele.XMAINSELE_UNIT_Y_DIS);
 						m++;
 						// Going down checks against 139, so 139 + 19 = 158 wraps back to 63 and
 						// entry 1.

@@ -8,7 +8,7 @@ namespace Pair_ELNERO
         private int titleinfo;
         public const int DIRECTIVE_HIDE = 30;
         public const int DIRECTIVE_INIT = 10;
-        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 0x63;
+        public const int DIRECTIVE_RECOVER_LAST_IMAGE = 99;
         public const int DIRECTIVE_SHOW = 20;
         public const int IMAGE_SEQ_ACT_01 = 1;
         public const int SELF_STATUS_HIDE = 30;
@@ -20,20 +20,20 @@ namespace Pair_ELNERO
         public const int TITLEINFO_NULL = 0;
         public const int TITLEINFO_SUCC = 1;
         public const int XPOPUP_FRAME_H_INIT = 100;
-        public const int XPOPUP_FRAME_W_INIT = 0x7a;
-        public const int XPOPUP_FRAME_X_INIT = 0x1c;
+        public const int XPOPUP_FRAME_W_INIT = 122;
+        public const int XPOPUP_FRAME_X_INIT = 28;
         public const int XPOPUP_FRAME_Y_INIT = 40;
 
         public XPopup(int x, int y, int w, int h)
         {
             this.frame_xy_set(x, y);
             this.frame_wh_set(w, h);
-            this.self_status_set(0);
-            this.image_seq_set(0);
-            this.sound_seq_set(0);
-            this.titleinfo_set(0);
-            this.directive_set(0);
-            this.directive_time_set(0);
+            this.self_status_set(SELF_STATUS_NULL);
+            this.image_seq_set(IMAGE_SEQ_NULL);
+            this.sound_seq_set(SOUND_SEQ_NULL);
+            this.titleinfo_set(TITLEINFO_NULL);
+            this.directive_set(DIRECTIVE_NULL);
+            this.directive_time_set(DIRECTIVE_TIME_NULL);
         }
 
         /// <summary>
@@ -41,91 +41,91 @@ namespace Pair_ELNERO
         /// </summary>
         public void directive_time_run()
         {
-            int sStatus = this.self_status_get();
-            int iSeq = this.image_seq_get();
-            int xSeq = this.sound_seq_get();
+            int self_status = this.self_status_get();
+            int image_seq = this.image_seq_get();
+            int sound_seq = this.sound_seq_get();
             int directive = this.directive_get();
             int time = this.directive_time_get();
             time++;
             // With no directive pending, the image and sound are cleared.
-            if (directive == 0)
+            if (directive == DIRECTIVE_NULL)
             {
-                iSeq = 0;
-                xSeq = 0;
+                image_seq = IMAGE_SEQ_NULL;
+                sound_seq = SOUND_SEQ_NULL;
             }
             switch (directive)
             {
-                case 10:
+                case DIRECTIVE_INIT:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 10;
-                            iSeq = 1;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_INIT;
+                            image_seq = IMAGE_SEQ_ACT_01;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
-                case 20:
+                case DIRECTIVE_SHOW:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 20;
-                            iSeq = 1;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_SHOW;
+                            image_seq = IMAGE_SEQ_ACT_01;
                             // Any titleinfo other than 1, including 0, plays the lose sound.
-                            if (this.titleinfo_get() == 1)
+                            if (this.titleinfo_get() == TITLEINFO_SUCC)
                             {
-                                xSeq = 1;
+                                sound_seq = SOUND_SEQ_WIN;
                             }
                             else
                             {
-                                xSeq = 2;
+                                sound_seq = SOUND_SEQ_LOS;
                             }
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
-                case 30:
+                case DIRECTIVE_HIDE:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            sStatus = 30;
-                            iSeq = 0;
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            self_status = SELF_STATUS_HIDE;
+                            image_seq = IMAGE_SEQ_NULL;
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
 
                 // Restores image 1 after Show or Init, or 0 after Hide.
-                case 0x63:
+                case DIRECTIVE_RECOVER_LAST_IMAGE:
                     switch (time)
                     {
-                        case 0:
-                        case 1:
-                            iSeq = this.last_image_seq_get();
-                            xSeq = 0;
-                            this.last_image_seq_set(iSeq);
-                            directive = 0;
-                            time = 0;
+                        case DIRECTIVE_TIME_ZERO:
+                        case DIRECTIVE_TIME_01:
+                            image_seq = this.last_image_seq_get();
+                            sound_seq = SOUND_SEQ_NULL;
+                            this.last_image_seq_set(image_seq);
+                            directive = DIRECTIVE_NULL;
+                            time = DIRECTIVE_TIME_NULL;
                             break;
                     }
                     break;
             }
-            this.self_status_set(sStatus);
-            this.image_seq_set(iSeq);
-            this.sound_seq_set(xSeq);
+            this.self_status_set(self_status);
+            this.image_seq_set(image_seq);
+            this.sound_seq_set(sound_seq);
             this.directive_set(directive);
             this.directive_time_set(time);
         }
