@@ -16,7 +16,7 @@ namespace Pair_ELNERO
         static void Main() 
         {
             // Blocks until the PAIR20 form closes, then the program ends.
-            Application.Run ((Form)new PAIR20());
+            Application.Run (new PAIR20());
         }
     }    
 }

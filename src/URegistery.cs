@@ -13,15 +13,15 @@ namespace Pair_ELNERO
     {
         // handles
 
-        const uint m_handle_1 = ((uint)0x80000000u);
-        const uint m_handle_2 = ((uint)0x80000001u); //hkey_current_user
-        const uint m_handle_3 = ((uint)0x80000002u);
-        const uint m_handle_4 = ((uint)0x80000003u); //hkey_users
+        const uint HKEY_CLASSES_ROOT = 0x80000000u;
+        const uint HKEY_CURRENT_USER = 0x80000001u;
+        const uint HKEY_LOCAL_MACHINE = 0x80000002u;
+        const uint HKEY_USERS = 0x80000003u;
 
-        const string m_name_1 = "\\HKEY_LOCAL_MACHINE"; //hkey_local_machine
-        const string m_name_2 = "\\HKEY_CURRENT_USER"; //hkey_current_user
-        const string m_name_3 = "\\HKEY_CLASSES_ROOT"; //hkey_classes_root
-        const string m_name_4 = "\\HKEY_USERS"; //hkey_users
+        const string HKEY_LOCAL_MACHINE_NAME = "\\HKEY_LOCAL_MACHINE";
+        const string HKEY_CURRENT_USER_NAME = "\\HKEY_CURRENT_USER";
+        const string HKEY_CLASSES_ROOT_NAME = "\\HKEY_CLASSES_ROOT";
+        const string HKEY_USERS_NAME = "\\HKEY_USERS";
 
         private enum KeyType 
         {
@@ -51,14 +51,14 @@ namespace Pair_ELNERO
 
         public void LOCAL_MACHINE_RegCreateKeyEx(ref uint newhandle,string subkey)
         {
-            uint m_handle = m_handle_2;
-            uint dispsition = (uint)0;
-            RegCreateKeyEx(m_handle, subkey, 0, null, 0, 0, System.IntPtr.Zero, ref newhandle, ref dispsition);
+            uint m_handle = HKEY_CURRENT_USER;
+            uint disposition = 0;
+            RegCreateKeyEx(m_handle, subkey, 0, null, 0, 0, System.IntPtr.Zero, ref newhandle, ref disposition);
         }
 
         public void LOCAL_MACHINE_RegQueryValueEx(uint m_handle,string name,ref string svalue)
         {
-            KeyType ktype=(KeyType)0;
+            KeyType ktype=0;
             byte[] svaluebyte;
             int udatalength=0;
             
@@ -72,7 +72,7 @@ namespace Pair_ELNERO
 
         public void LOCAL_MACHINE_RegSetValueEx(uint m_handle,string name,string svalue)
         {
-            KeyType ktype=(KeyType)0;
+            KeyType ktype=0;
               // Convert our string value to a series of bytes that we can store in the registry
               byte[] svaluebyte = System.Text.Encoding.Unicode.GetBytes(svalue + '\0');
               int udatalength = svaluebyte.Length;
