@@ -301,11 +301,9 @@ namespace Pair_ELNERO
 				(string)res_set.GetObject(XOPTIONMENUCAPTION_03_KEYS)};
 		}
 		// •¶Žš‚Ì‹Lâ
-		public string article_xgamemenucaption_get(int seq)
+		public string article_xoptionmenucaption_get(int seq)
 		{
-			// Valid seq values are 0 to 3. Callers reach this through the name
-			// article_xgamemenucaption_get, the same name used by several other menu caption
-			// classes.
+			// Valid seq values are 0 to 3; any other value throws IndexOutOfRangeException.
 			return string_xoptionmenucaption[seq];
 		}
 	}
@@ -388,7 +386,7 @@ namespace Pair_ELNERO
 				(string)res_set.GetObject(XMAINMENUCAPTION_03_KEYS)};
 		}
 		// •¶Žš‚Ì‹Lâ
-		public string article_xgamemenucaption_get(int seq)
+		public string article_xmainmenucaption_get(int seq)
 		{
 			// Valid seq values are 0 to 3; any other value throws IndexOutOfRangeException.
 			return string_xmainmenucaption[seq];
@@ -513,7 +511,7 @@ namespace Pair_ELNERO
 				(string)res_set.GetObject(XHISCOREMENUCAPTION_03_KEYS)};
 		}
 		// •¶Žš‚Ì‹Lâ
-		public string article_xgamemenucaption_get(int seq)
+		public string article_xhiscoremenucaption_get(int seq)
 		{
 			// Valid seq values are 0 to 3; any other value throws IndexOutOfRangeException.
 			return string_xhiscoremenucaption[seq];
@@ -643,7 +641,7 @@ namespace Pair_ELNERO
 				(string)res_set.GetObject(XHELPMENUCAPTION_03_KEYS)};
 		}
 		// •¶Žš‚Ì‹Lâ
-		public string article_xgamemenucaption_get(int seq)
+		public string article_xhelpmenucaption_get(int seq)
 		{
 			// Valid seq values are 0 to 3; any other value throws IndexOutOfRangeException.
 			return string_xhelpmenucaption[seq];

@@ -298,9 +298,9 @@ namespace Pair_ELNERO
 
 			cbmode_change();
 
-			this.Text = xoptionmenucaption_article.article_xgamemenucaption_get(1);
-			mnuL.Text = xoptionmenucaption_article.article_xgamemenucaption_get(2);
-			mnuR.Text = xoptionmenucaption_article.article_xgamemenucaption_get(3);
+			this.Text = xoptionmenucaption_article.article_xoptionmenucaption_get(1);
+			mnuL.Text = xoptionmenucaption_article.article_xoptionmenucaption_get(2);
+			mnuR.Text = xoptionmenucaption_article.article_xoptionmenucaption_get(3);
 			timer_ani.Enabled = false;
 			timer_ani.Interval = 1;
 		}

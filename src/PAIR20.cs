@@ -169,9 +169,9 @@ namespace Pair_ELNERO
 		{
 			control_init_literal_article();
 
-			this.Text = xmainmenucaption_article.article_xgamemenucaption_get(1);
-			mnuL.Text = xmainmenucaption_article.article_xgamemenucaption_get(2);
-			mnuR.Text = xmainmenucaption_article.article_xgamemenucaption_get(3);
+			this.Text = xmainmenucaption_article.article_xmainmenucaption_get(1);
+			mnuL.Text = xmainmenucaption_article.article_xmainmenucaption_get(2);
+			mnuR.Text = xmainmenucaption_article.article_xmainmenucaption_get(3);
 			timer_ani.Enabled = false;
 			timer_ani.Interval = 1;
 			this.keyboard = null;
@@ -232,23 +232,23 @@ namespace Pair_ELNERO
 		{
 			if(this.keyboard == null)
 				return;
-			switch ((int)this.keyboard.KeyCode)
+			switch (this.keyboard.KeyCode)
 			{
-				case (int)Keys.Up:
+				case Keys.Up:
 					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
 						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_GO_U);
 					break;
-				case (int)Keys.Down:
+				case Keys.Down:
 					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
 						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_GO_D);
 					break;
-				case (int)Keys.Enter:
+				case Keys.Enter:
 					if(this.xmainsele.self_status_get() == XMainSele.SELF_STATUS_KEEP)
 						this.xmainsele.directive_receive(XMainSele.DIRECTIVE_SELE);
 					break;
-				case (int)Keys.Space:
+				case Keys.Space:
 					break;
-				case (int)Keys.Right:
+				case Keys.Right:
 					break;
 			}
 			this.keyboard = null;

@@ -137,9 +137,9 @@ namespace Pair_ELNERO {
 
 			bAvaiChanged=true;
 
-			Text=xhiscoremenucaption_article.article_xgamemenucaption_get(1);
-			mnuL.Text=xhiscoremenucaption_article.article_xgamemenucaption_get(2);
-			mnuR.Text=xhiscoremenucaption_article.article_xgamemenucaption_get(3);
+			Text=xhiscoremenucaption_article.article_xhiscoremenucaption_get(1);
+			mnuL.Text=xhiscoremenucaption_article.article_xhiscoremenucaption_get(2);
+			mnuR.Text=xhiscoremenucaption_article.article_xhiscoremenucaption_get(3);
 
 			timer_ani.Enabled=false;
 			// A 1 ms interval makes the timer tick as fast as the message loop allows. The timer

@@ -180,9 +180,9 @@ namespace Pair_ELNERO
 			// Article indexes: content text 1. Menu caption 1 is the window title, 2 is the left
 			// soft key and 3 is the right soft key.
 			lbContent.Text = xhelpcontent_article.article_xhelpcontent_get(1);
-			this.Text = xhelpmenucaption_article.article_xgamemenucaption_get(1);
-			mnuL.Text = xhelpmenucaption_article.article_xgamemenucaption_get(2);
-			mnuR.Text = xhelpmenucaption_article.article_xgamemenucaption_get(3);
+			this.Text = xhelpmenucaption_article.article_xhelpmenucaption_get(1);
+			mnuL.Text = xhelpmenucaption_article.article_xhelpmenucaption_get(2);
+			mnuR.Text = xhelpmenucaption_article.article_xhelpmenucaption_get(3);
 
 			//timer config
 			timer_ani.Enabled = false;

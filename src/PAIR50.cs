@@ -208,11 +208,11 @@ namespace Pair_ELNERO
 			}
 
 			// define the text in main menu 
-			this.Text = xregmenucaption_article.article_xgamemenucaption_get(1);
+			this.Text = xregmenucaption_article.article_xregmenucaption_get(1);
 			// Menu caption 1 is the window title, 2 is the left key (close) and 3 is the right key
 			// (submit).
-			mnuL.Text = xregmenucaption_article.article_xgamemenucaption_get(2);
-			mnuR.Text = xregmenucaption_article.article_xgamemenucaption_get(3);
+			mnuL.Text = xregmenucaption_article.article_xregmenucaption_get(2);
+			mnuR.Text = xregmenucaption_article.article_xregmenucaption_get(3);
 
 			//timer config
 			timer_ani.Enabled = false;

@@ -44,7 +44,7 @@
 	/// <summary>
 	/// seq must be 0 to 3; any other value throws IndexOutOfRangeException from the array access.
 	/// </summary>
-	public string article_xgamemenucaption_get(int seq){
+	public string article_xregmenucaption_get(int seq){
 		return string_xregmenucaption[seq];
 	}
 
