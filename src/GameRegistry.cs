@@ -4,7 +4,7 @@ namespace Pair_ELNERO
     using Pair_ELNERO;
 
     /// <summary>
-    /// Loads game options and high scores from the local machine registry and writes them back.
+    /// Loads game options and high scores from the registry and writes them back.
     /// Every field is a string, so callers convert numbers themselves.
     /// </summary>
     public class GameRegistry
@@ -302,43 +302,43 @@ namespace Pair_ELNERO
         {
             URegistery u_registry = new URegistery();
 
-            uint hKeyOption = 0;
-            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyOption, 
+            uint hKeyHiscore = 0;
+            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyHiscore, 
                 GameRegistry.SUBKEYPATH_HISCORE);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S1_KEY, 
                 this.hiscore_arcade_s1);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S2_KEY, 
                 this.hiscore_arcade_s2);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S3_KEY, 
                 this.hiscore_arcade_s3);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S4_KEY, 
                 this.hiscore_arcade_s4);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S5_KEY, 
                 this.hiscore_arcade_s5);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_ARCADE_S6_KEY, 
                 this.hiscore_arcade_s6);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S1_KEY, 
                 this.hiscore_free_s1);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S2_KEY,
                 this.hiscore_free_s2);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S3_KEY,
                 this.hiscore_free_s3);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S4_KEY,
                 this.hiscore_free_s4);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S5_KEY,
                 this.hiscore_free_s5);
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S6_KEY,
                 this.hiscore_free_s6);
 

@@ -273,7 +273,7 @@ namespace Pair_ELNERO
 		XPopupCaption xpopupcaption_hitratecaption;
 		XPopupCaption xpopupcaption_combohitratecaption;
 		XPopupCaption xpopupcaption_extrabonuscaption;
-		XPopupCaption_Article xpopupcation_article;
+		XPopupCaption_Article xpopupcaption_article;
 
 		///////////////////////////////////////////////////////////
 		/// game.numeric
@@ -450,7 +450,7 @@ namespace Pair_ELNERO
 		{
 			xlevelcaption_article = new XLevelCaption_Article(artresouce.res_set);
 			xscorecaption_article = new XScoreCaption_Article(artresouce.res_set);
-			xpopupcation_article = new XPopupCaption_Article(artresouce.res_set);
+			xpopupcaption_article = new XPopupCaption_Article(artresouce.res_set);
 		}
 		private void game_unit_init_numeric()
 		{
@@ -1126,35 +1126,35 @@ namespace Pair_ELNERO
 			}
 			if(xpopupcaption_titleinfo.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_titleinfo.article_seq_get()) , Color.Black , xpopupcaption_titleinfo.frame_x_get(), xpopupcaption_titleinfo.frame_y_get() , xpopupcaption_titleinfo.frame_w_get() , xpopupcaption_titleinfo.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_titleinfo.article_seq_get()) , Color.Black , xpopupcaption_titleinfo.frame_x_get(), xpopupcaption_titleinfo.frame_y_get() , xpopupcaption_titleinfo.frame_w_get() , xpopupcaption_titleinfo.frame_h_get());
 			}
 			if(xpopupcaption_mode.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_mode.article_seq_get()) , Color.Blue , xpopupcaption_mode.frame_x_get(), xpopupcaption_mode.frame_y_get() , xpopupcaption_mode.frame_w_get() , xpopupcaption_mode.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_mode.article_seq_get()) , Color.Blue , xpopupcaption_mode.frame_x_get(), xpopupcaption_mode.frame_y_get() , xpopupcaption_mode.frame_w_get() , xpopupcaption_mode.frame_h_get());
 			}
 			if(xpopupcaption_modecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_modecaption.article_seq_get()) , Color.Black , xpopupcaption_modecaption.frame_x_get(), xpopupcaption_modecaption.frame_y_get() , xpopupcaption_modecaption.frame_w_get() , xpopupcaption_modecaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_modecaption.article_seq_get()) , Color.Black , xpopupcaption_modecaption.frame_x_get(), xpopupcaption_modecaption.frame_y_get() , xpopupcaption_modecaption.frame_w_get() , xpopupcaption_modecaption.frame_h_get());
 			}
 			if(xpopupcaption_levelcaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_levelcaption.article_seq_get()) , Color.Black , xpopupcaption_levelcaption.frame_x_get(), xpopupcaption_levelcaption.frame_y_get() , xpopupcaption_levelcaption.frame_w_get() , xpopupcaption_levelcaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_levelcaption.article_seq_get()) , Color.Black , xpopupcaption_levelcaption.frame_x_get(), xpopupcaption_levelcaption.frame_y_get() , xpopupcaption_levelcaption.frame_w_get() , xpopupcaption_levelcaption.frame_h_get());
 			}
 			if(xpopupcaption_elapsedtimecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_elapsedtimecaption.article_seq_get()) , Color.Black , xpopupcaption_elapsedtimecaption.frame_x_get(), xpopupcaption_elapsedtimecaption.frame_y_get() , xpopupcaption_elapsedtimecaption.frame_w_get() , xpopupcaption_elapsedtimecaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_elapsedtimecaption.article_seq_get()) , Color.Black , xpopupcaption_elapsedtimecaption.frame_x_get(), xpopupcaption_elapsedtimecaption.frame_y_get() , xpopupcaption_elapsedtimecaption.frame_w_get() , xpopupcaption_elapsedtimecaption.frame_h_get());
 			}
 			if(xpopupcaption_hitratecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_hitratecaption.article_seq_get()) , Color.Black , xpopupcaption_hitratecaption.frame_x_get(), xpopupcaption_hitratecaption.frame_y_get() , xpopupcaption_hitratecaption.frame_w_get() , xpopupcaption_hitratecaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_hitratecaption.article_seq_get()) , Color.Black , xpopupcaption_hitratecaption.frame_x_get(), xpopupcaption_hitratecaption.frame_y_get() , xpopupcaption_hitratecaption.frame_w_get() , xpopupcaption_hitratecaption.frame_h_get());
 			}
 			if(xpopupcaption_combohitratecaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_combohitratecaption.article_seq_get()) , Color.Black , xpopupcaption_combohitratecaption.frame_x_get(), xpopupcaption_combohitratecaption.frame_y_get() , xpopupcaption_combohitratecaption.frame_w_get() , xpopupcaption_combohitratecaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_combohitratecaption.article_seq_get()) , Color.Black , xpopupcaption_combohitratecaption.frame_x_get(), xpopupcaption_combohitratecaption.frame_y_get() , xpopupcaption_combohitratecaption.frame_w_get() , xpopupcaption_combohitratecaption.frame_h_get());
 			}
 			if(xpopupcaption_extrabonuscaption.article_seq_get() != XPopupCaption.ARTICLE_SEQ_NULL)
 			{
-				ugxoff.draw_string(xpopupcation_article.article_xpopupcaption_get(xpopupcaption_extrabonuscaption.article_seq_get()) , Color.Black , xpopupcaption_extrabonuscaption.frame_x_get(), xpopupcaption_extrabonuscaption.frame_y_get() , xpopupcaption_extrabonuscaption.frame_w_get() , xpopupcaption_extrabonuscaption.frame_h_get());
+				ugxoff.draw_string(xpopupcaption_article.article_xpopupcaption_get(xpopupcaption_extrabonuscaption.article_seq_get()) , Color.Black , xpopupcaption_extrabonuscaption.frame_x_get(), xpopupcaption_extrabonuscaption.frame_y_get() , xpopupcaption_extrabonuscaption.frame_w_get() , xpopupcaption_extrabonuscaption.frame_h_get());
 			}
 		}
 

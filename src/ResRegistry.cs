@@ -71,17 +71,17 @@ namespace Pair_ELNERO
             // Writes both fields as they stand; callers set Res_Lang and Res_Style first.
             URegistery u_registry = new URegistery();
 
-            uint hKeyOption = 0;
-            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyOption, 
+            uint hKeyresource = 0;
+            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyresource, 
                 ResRegistry.SUBKEYPATH_RES);
 
             // Lang
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyresource,
                 ResRegistry.RES_LANG_KEY, 
                 this.Res_Lang);
 
             // Style
-            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+            u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyresource,
                 ResRegistry.RES_STYLE_KEY, 
                 this.Res_Style);
         }

@@ -54,7 +54,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle, the unit is reset to NUM_UNIT_NULL every tick, so a unit stays visible
 			// only while a directive is running.

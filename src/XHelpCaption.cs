@@ -81,7 +81,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle (directive 0), article and sound go back to 0 on every tick. This happens
 			// even after a directive has just finished on an earlier tick.

@@ -70,7 +70,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle, the unit goes back to NUM_UNIT_NULL each tick, so the "" set by SHOW
 			// lasts only that tick. RECOVER can bring it back from the saved copy.

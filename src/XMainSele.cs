@@ -92,9 +92,9 @@ namespace Pair_ELNERO {
 			int tmpsound;
 			int tmpdirective;
 			int tmpdirectivetime;
-			int j;
-			int k;
-			int l;
+			int up_y;
+			int up_sele;
+			int down_y;
 			tmpstatus = this.self_status_get();
 			tmpimage = this.image_seq_get();
 			tmpsound = this.sound_seq_get();
@@ -136,18 +136,18 @@ namespace Pair_ELNERO {
 				tmpsound = XMainSele.SOUND_SEQ_NULL;
 			}
 			if ((tmpdirective == XMainSele.DIRECTIVE_GO_U)) {
-				j = this.frame_y_get();
-				k = this.sele_at_xmaincaption_get();
+				up_y = this.frame_y_get();
+				up_sele = this.sele_at_xmaincaption_get();
 				switch (tmpdirectivetime) {
 					case XMainSele.DIRECTIVE_TIME_ZERO:
 					case XMainSele.DIRECTIVE_TIME_01:
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
-						j = (j - XMainSele.XMAINSELE_UNIT_Y_DIS);
-						k--;
+						up_y = (up_y - XMainSele.XMAINSELE_UNIT_Y_DIS);
+						up_sele--;
 						// Going up past the first entry wraps to the last, at 63 + 4 × 19 = 139.
-						if ((j < XMainSele.XMAINSELE_FRAME_Y_MIN)) {
-							j = XMainSele.XMAINSELE_FRAME_Y_MAX;
-							k = XMainSele.SELE_AT_XMAINCAPTION_REGISTER;
+						if ((up_y < XMainSele.XMAINSELE_FRAME_Y_MIN)) {
+							up_y = XMainSele.XMAINSELE_FRAME_Y_MAX;
+							up_sele = XMainSele.SELE_AT_XMAINCAPTION_REGISTER;
 						}
 						tmpimage = XMainSele.IMAGE_SEQ_ACT_01;
 						tmpsound = XMainSele.SOUND_SEQ_MOVE;
@@ -156,24 +156,24 @@ namespace Pair_ELNERO {
 						tmpdirectivetime = XMainSele.DIRECTIVE_TIME_NULL;
 						break;
 				}
-				this.frame_y_set(j);
-				this.sele_at_xmaincaption_set(k);
+				this.frame_y_set(up_y);
+				this.sele_at_xmaincaption_set(up_sele);
 			}
 			if ((tmpdirective == XMainSele.DIRECTIVE_GO_D)) {
-				l = this.frame_y_get();
-				int m;
-				m = this.sele_at_xmaincaption_get();
+				down_y = this.frame_y_get();
+				int down_sele;
+				down_sele = this.sele_at_xmaincaption_get();
 				switch (tmpdirectivetime) {
 					case XMainSele.DIRECTIVE_TIME_ZERO:
 					case XMainSele.DIRECTIVE_TIME_01:
 						tmpstatus = XMainSele.SELF_STATUS_MOVE;
-						l = (l + XMainSele.XMAINSELE_UNIT_Y_DIS);
-						m++;
+						down_y = (down_y + XMainSele.XMAINSELE_UNIT_Y_DIS);
+						down_sele++;
 						// Going down checks against 139, so 139 + 19 = 158 wraps back to 63 and
 						// entry 1.
-						if ((l > XMainSele.XMAINSELE_FRAME_Y_MAX)) {
-							l = XMainSele.XMAINSELE_FRAME_Y_MIN;
-							m = XMainSele.SELE_AT_XMAINCAPTION_START;
+						if ((down_y > XMainSele.XMAINSELE_FRAME_Y_MAX)) {
+							down_y = XMainSele.XMAINSELE_FRAME_Y_MIN;
+							down_sele = XMainSele.SELE_AT_XMAINCAPTION_START;
 						}
 						tmpimage = XMainSele.IMAGE_SEQ_ACT_01;
 						tmpsound = XMainSele.SOUND_SEQ_MOVE;
@@ -182,8 +182,8 @@ namespace Pair_ELNERO {
 						tmpdirectivetime = XMainSele.DIRECTIVE_TIME_NULL;
 						break;
 				}
-				this.frame_y_set(l);
-				this.sele_at_xmaincaption_set(m);
+				this.frame_y_set(down_y);
+				this.sele_at_xmaincaption_set(down_sele);
 			}
 			// Selecting plays the select sound once and goes back to blinking; which entry was
 			// chosen is read by callers from sele_at_xmaincaption.

@@ -43,7 +43,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle, the unit is reset every tick. Only last_num_unit keeps the state of the
 			// most recent directive.

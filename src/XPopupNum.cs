@@ -75,7 +75,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle, the unit falls back to NUM_UNIT_NULL every tick. SHOW's "" lasts only for
 			// the tick that sets it, while the saved last unit keeps "".

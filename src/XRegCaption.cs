@@ -56,7 +56,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			// When idle, the article is cleared every tick. Only the saved last article survives.
 			if ( directive == 0 ) {

@@ -58,7 +58,6 @@ namespace Pair_ELNERO
 			int       sound_seq       = sound_seq_get();
 			int       directive       = directive_get();
 			int       directive_time  = directive_time_get();
-			//1.
 			directive_time++;
 			if ( directive == 0 ) {
 				num_unit    = NUM_UNIT_NULL;
