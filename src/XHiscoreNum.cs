@@ -52,9 +52,9 @@ namespace Pair_ELNERO
 	 		frame_wh_set( w, h );
 
 			self_status_set ( 0 );
-			num_set ( ( long )0 );
+			num_set ( NUM_ZERO );
 			num_unit_set ( NUM_UNIT_NULL );
-			color_set ( (long)0 );
+			color_set ( COLOR_NULL );
 			sound_seq_set ( 0 );
 
 			directive_set ( 0 );
