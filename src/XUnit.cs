@@ -157,7 +157,7 @@ namespace Pair_ELNERO {
 					27,
 					28,
 					29,
-					XUnit.DIRECTIVE_FINISH,
+					30,
 					31,
 					32,
 					33,
@@ -168,7 +168,7 @@ namespace Pair_ELNERO {
 					38,
 					39,
 					40,
-					XUnit.XUNIT_UNIT_MAX,
+					41,
 					42};
 			this.alloc_proto_type = tmpprotorand;
 			int[] tmpterno = new int[] {
@@ -201,7 +201,7 @@ namespace Pair_ELNERO {
 					27,
 					28,
 					29,
-					XUnit.DIRECTIVE_FINISH,
+					30,
 					31,
 					32,
 					33,
@@ -212,7 +212,7 @@ namespace Pair_ELNERO {
 					38,
 					39,
 					40,
-					XUnit.XUNIT_UNIT_MAX,
+					41,
 					42};
 			this.alloc_rand = tmpterno;
 			this.directive_set(XUnit.DIRECTIVE_NULL);
