@@ -107,7 +107,6 @@ namespace Pair_ELNERO {
 			int tmpsound;
 			int tmpdirective;
 			int tmpdirectivetime;
-			int i;
 			long tmpelapsed;
 			tmpstatus = this.self_status_get();
 			tmpimage = this.image_seq_get();
@@ -122,8 +121,8 @@ namespace Pair_ELNERO {
 				tmpimage = XTimeBand.IMAGE_SEQ_NULL;
 				tmpsound = XTimeBand.SOUND_SEQ_NULL;
 			}
-			int h;
-			int l;
+			int countdown_w;
+			int growup_w;
 			if ((tmpdirective == XTimeBand.DIRECTIVE_INIT)) {
 				switch (tmpdirectivetime) {
 					case XTimeBand.DIRECTIVE_TIME_ZERO:
@@ -154,38 +153,36 @@ namespace Pair_ELNERO {
 			// 50, the width drops one pixel per 50 ticks, so the full 132 wide bar takes 132 × 50
 			// = 6600 ticks to empty.
 			if ((tmpdirective == XTimeBand.DIRECTIVE_COUNTDOWN)) {
-				h = this.frame_w_get();
+				countdown_w = this.frame_w_get();
 				tmpstatus = XTimeBand.SELF_STATUS_COUNTDOWN;
-				i = this.leveltime;
-				this.leveltime = ++i;
-				this.leveltime_set(i);
+				this.leveltime_set(this.leveltime + 1);
 				// If leveltime_max is still 0, as set in the constructor, this holds on every tick
 				// and the bar shrinks one pixel per tick; leveltime_max_set_bylevel has to run
 				// first for the slower rate.
 				if ((this.leveltime >= this.leveltime_max)) {
-					h--;
+					countdown_w--;
 					this.leveltime_set(XTimeBand.LEVELTIME_NULL);
 				}
 				// These checks run in order and a later match overwrites an earlier one, so the
 				// smallest threshold that holds picks the image: width up to 132 gives 02, up to
 				// 66 gives 03, up to 22 gives 04.
-				if ((h <= XTimeBand.XTIMEBAND_FRAME_W_INIT)) {
+				if ((countdown_w <= XTimeBand.XTIMEBAND_FRAME_W_INIT)) {
 					tmpimage = XTimeBand.IMAGE_SEQ_02;
 					tmpsound = XTimeBand.SOUND_SEQ_NULL;
 				}
-				if ((h <= 66)) {
+				if ((countdown_w <= 66)) {
 					tmpimage = XTimeBand.IMAGE_SEQ_03;
 					tmpsound = XTimeBand.SOUND_SEQ_NULL;
 				}
-				if ((h <= 22)) {
+				if ((countdown_w <= 22)) {
 					tmpimage = XTimeBand.IMAGE_SEQ_04;
 					tmpsound = XTimeBand.SOUND_SEQ_NULL;
 				}
 				// At zero width the stored width is left as it was and the bar moves to FINISH.
 				// Because FINISH is checked later in this same method, it clears the bar in this
 				// same tick.
-				if ((h <= 0)) {
-					h = 0;
+				if ((countdown_w <= 0)) {
+					countdown_w = 0;
 					tmpimage = XTimeBand.IMAGE_SEQ_01;
 					tmpsound = XTimeBand.SOUND_SEQ_NULL;
 					this.last_image_seq_set(tmpimage);
@@ -193,38 +190,38 @@ namespace Pair_ELNERO {
 					tmpdirectivetime = XTimeBand.DIRECTIVE_TIME_NULL;
 				}
 				else {
-					this.frame_w_set(h);
+					this.frame_w_set(countdown_w);
 				}
 			}
 			if ((tmpdirective == XTimeBand.DIRECTIVE_GROWUP)) {
-				l = this.frame_w_get();
+				growup_w = this.frame_w_get();
 				tmpstatus = XTimeBand.SELF_STATUS_GROWUP;
 				// Growing adds one pixel per tick for at most 60 ticks, then falls back to
 				// countdown even if the bar has not reached full width.
 				if ((tmpdirectivetime <= 60)) {
-					l++;
-					if ((l <= XTimeBand.XTIMEBAND_FRAME_W_INIT)) {
+					growup_w++;
+					if ((growup_w <= XTimeBand.XTIMEBAND_FRAME_W_INIT)) {
 						tmpimage = XTimeBand.IMAGE_SEQ_02;
 						tmpsound = XTimeBand.SOUND_SEQ_NULL;
 					}
-					if ((l <= 66)) {
+					if ((growup_w <= 66)) {
 						tmpimage = XTimeBand.IMAGE_SEQ_03;
 						tmpsound = XTimeBand.SOUND_SEQ_NULL;
 					}
-					if ((l <= 22)) {
+					if ((growup_w <= 22)) {
 						tmpimage = XTimeBand.IMAGE_SEQ_04;
 						tmpsound = XTimeBand.SOUND_SEQ_NULL;
 					}
 					// Width is capped at 131, one below the initial 132, and at the cap the width
 					// is not stored, so the bar keeps its previous width before countdown resumes.
-					if ((l > 131)) {
-						l = 131;
+					if ((growup_w > 131)) {
+						growup_w = 131;
 						this.last_image_seq_set(tmpimage);
 						tmpdirective = XTimeBand.DIRECTIVE_COUNTDOWN;
 						tmpdirectivetime = XTimeBand.DIRECTIVE_TIME_ZERO;
 					}
 					else {
-						this.frame_w_set(l);
+						this.frame_w_set(growup_w);
 					}
 				}
 				else {
