@@ -37,13 +37,13 @@ namespace Pair_ELNERO
             frame_xy_set(x, y);
             frame_wh_set(w, h);
             //状態指示子-------------
-            self_status_set(0);
-            image_seq_set(0);
-            sound_seq_set(0);
+            self_status_set(SELF_STATUS_NULL);
+            image_seq_set(IMAGE_SEQ_NULL);
+            sound_seq_set(SOUND_SEQ_NULL);
             recover_arrlist = new ArrayList();
             //1つめの指示子の初期化---------
-            directive_set(0);
-            directive_time_set(0);
+            directive_set(DIRECTIVE_NULL);
+            directive_time_set(DIRECTIVE_TIME_NULL);
         }
 
         /*指示通りに動かす*/
@@ -63,12 +63,12 @@ namespace Pair_ELNERO
             // leaves the directive pending.
             directive_time++;
             //------------------------------
-            if (directive == 0)
+            if (directive == DIRECTIVE_NULL)
             {
                 // The idle state (directive 0) blanks image and sound each call. last_image_seq is
                 // kept for later recovery.
-                image_seq = 0;
-                sound_seq = 0;
+                image_seq = IMAGE_SEQ_NULL;
+                sound_seq = SOUND_SEQ_NULL;
             }
 
 
@@ -76,19 +76,19 @@ namespace Pair_ELNERO
             {
                 switch (directive_time)
                 {
-                    case 0:
-                    case 1:
+                    case DIRECTIVE_TIME_ZERO:
+                    case DIRECTIVE_TIME_01:
                         //状態指示子
                         self_status = SELF_STATUS_INIT;
                         image_seq = IMAGE_SEQ_ACT_01;
-                        sound_seq = 0;
+                        sound_seq = SOUND_SEQ_NULL;
 
                         // Recorded so the recover directive can restore this image if it is
                         // overwritten.
                         last_image_seq_set(image_seq);//以前に上書きされている場合の復帰用
                         //終わり
-                        directive = 0;
-                        directive_time = 0;
+                        directive = DIRECTIVE_NULL;
+                        directive_time = DIRECTIVE_TIME_NULL;
                         break;
                     default:
                         break;
@@ -98,15 +98,15 @@ namespace Pair_ELNERO
             {
                 switch (directive_time)
                 {
-                    case 0:
-                    case 1:
+                    case DIRECTIVE_TIME_ZERO:
+                    case DIRECTIVE_TIME_01:
                         //状態指示子-----
                         image_seq = last_image_seq_get();
-                        sound_seq = 0;
+                        sound_seq = SOUND_SEQ_NULL;
                         last_image_seq_set(image_seq);//以前に上書きされている場合の復帰用
                         //終わり
-                        directive = 0;
-                        directive_time = 0;
+                        directive = DIRECTIVE_NULL;
+                        directive_time = DIRECTIVE_TIME_NULL;
                         break;
                     default:
                         break;

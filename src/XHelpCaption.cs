@@ -65,11 +65,11 @@ namespace Pair_ELNERO
 	 		frame_xy_set( x, y );
 	 		frame_wh_set( w, h );
 
-			self_status_set ( 0 );
-			article_seq_set ( 0 );
-			sound_seq_set ( 0 );
-			directive_set ( 0 );
-			directive_time_set ( 0 );
+			self_status_set ( SELF_STATUS_NULL );
+			article_seq_set ( ARTICLE_SEQ_NULL );
+			sound_seq_set ( SOUND_SEQ_NULL );
+			directive_set ( DIRECTIVE_NULL );
+			directive_time_set ( DIRECTIVE_TIME_ZERO );
 		}//XHelpCaption
 
 		public void directive_time_run(  ) {
@@ -84,24 +84,24 @@ namespace Pair_ELNERO
 			directive_time++;
 			// When idle (directive 0), article and sound go back to 0 on every tick. This happens
 			// even after a directive has just finished on an earlier tick.
-			if ( directive == 0 ) {
+			if ( directive == DIRECTIVE_NULL ) {
 				article_seq  = 0;
-				sound_seq    = 0;
+				sound_seq    = SOUND_SEQ_NULL;
 			}
 			//DIRECTIVE_INIT
 			switch( directive ) {
 				case DIRECTIVE_INIT: {
 					switch( directive_time ) {
-						case 0:
-						case 1:
+						case DIRECTIVE_TIME_ZERO:
+						case DIRECTIVE_TIME_START:
 							self_status    = SELF_STATUS_INIT;
 							article_seq    = LITERAL_SEQ_01;
-							sound_seq      = 0;
+							sound_seq      = SOUND_SEQ_NULL;
 							// Records the article so that DIRECTIVE_RECOVER_LAST_ARTICLE can bring
 							// it back later.
 							last_article_seq_set( article_seq );
-							directive      = 0;
-							directive_time = 0;
+							directive      = DIRECTIVE_NULL;
+							directive_time = DIRECTIVE_TIME_ZERO;
 							break;
 
 						default :
@@ -117,16 +117,16 @@ namespace Pair_ELNERO
 			switch( directive ) {
 				case DIRECTIVE_RECOVER_LAST_ARTICLE: {
 					switch( directive_time ) {
-						case 0:
-						case 1:
+						case DIRECTIVE_TIME_ZERO:
+						case DIRECTIVE_TIME_START:
 							// Brings back the article saved by the last INIT or RECOVER. The idle
 							// reset above clears article_seq, but it does not clear this saved
 							// copy.
 							article_seq    = last_article_seq_get();
-							sound_seq      = 0;
+							sound_seq      = SOUND_SEQ_NULL;
 							last_article_seq_set( article_seq );
-							directive      = 0;
-							directive_time = 0;
+							directive      = DIRECTIVE_NULL;
+							directive_time = DIRECTIVE_TIME_ZERO;
 							break;
 
 						default :

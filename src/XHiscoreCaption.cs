@@ -48,11 +48,11 @@ public class XHiscoreCaption:BLiteral {
 
 		  frame_xy_set(x,y);
 		  frame_wh_set(w,h);
-		  self_status_set(0);
-		  article_seq_set(0);
-		  sound_seq_set(0)  ;
-		  directive_set(0)  ;
-		  directive_time_set(0);
+		  self_status_set(SELF_STATUS_NULL);
+		  article_seq_set(ARTICLE_SEQ_NULL);
+		  sound_seq_set(SOUND_SEQ_NULL)  ;
+		  directive_set(DIRECTIVE_NULL)  ;
+		  directive_time_set(DIRECTIVE_TIME_ZERO);
 	}
 
 
@@ -75,23 +75,23 @@ public class XHiscoreCaption:BLiteral {
 		directive_time += 1 ;
 
 
-		if (directive == 0){
-		  	seq = 0 ;
-		    	sound_seq =0 ;
+		if (directive == DIRECTIVE_NULL){
+		  	seq = ARTICLE_SEQ_NULL ;
+		    	sound_seq =SOUND_SEQ_NULL ;
 		} 
 
 
 		if(directive == XHiscoreCaption.DIRECTIVE_INIT){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
-			status =10;
-			seq = 1 ;
-			sound_seq = 0 ;
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
+			status =SELF_STATUS_INIT;
+			seq = LITERAL_SEQ_01 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			// Recorded so DIRECTIVE_RECOVER_LAST_ARTICLE can restore caption 1 after clearing.
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -100,13 +100,13 @@ public class XHiscoreCaption:BLiteral {
 		// last_article_seq held.
 		if (directive == XHiscoreCaption.DIRECTIVE_RECOVER_LAST_ARTICLE){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			seq = this.last_article_seq_get();
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}

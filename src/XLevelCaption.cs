@@ -16,11 +16,11 @@ public class XLevelCaption:BLiteral {
 
 		  frame_xy_set(x,y);
 		  frame_wh_set(w,h);
-		  self_status_set(0);
-		  article_seq_set(0);
-		  sound_seq_set(0)  ;
-		  directive_set(0)  ;
-		  directive_time_set(0);
+		  self_status_set(SELF_STATUS_NULL);
+		  article_seq_set(ARTICLE_SEQ_NULL);
+		  sound_seq_set(SOUND_SEQ_NULL)  ;
+		  directive_set(DIRECTIVE_NULL)  ;
+		  directive_time_set(DIRECTIVE_TIME_ZERO);
 	}
 
 
@@ -47,24 +47,24 @@ public class XLevelCaption:BLiteral {
 
 		// With no directive the caption is cleared every tick, so a caption set by a directive
 		// stays for only one tick unless a directive is sent again.
-		if (directive == 0){
-		  	seq = 0 ;
-		    	sound_seq =0 ;
+		if (directive == DIRECTIVE_NULL){
+		  	seq = ARTICLE_SEQ_NULL ;
+		    	sound_seq =SOUND_SEQ_NULL ;
 		} 
 
 
 		if(directive == XLevelCaption.DIRECTIVE_INIT){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
-			status =10;
-			seq = 1 ;
-			sound_seq = 0 ;
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
+			status =SELF_STATUS_INIT;
+			seq = LITERAL_SEQ_01 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			// Saved so DIRECTIVE_RECOVER_LAST_ARTICLE can bring this caption back after a clearing
 			// tick.
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -72,13 +72,13 @@ public class XLevelCaption:BLiteral {
 		// Restores the saved caption without touching status.
 		if (directive == XLevelCaption.DIRECTIVE_RECOVER_LAST_ARTICLE){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			seq = this.last_article_seq_get();
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}

@@ -42,12 +42,12 @@ namespace Pair_ELNERO
 	 		frame_xy_set( x, y );
 	 		frame_wh_set( w, h );
 
-			self_status_set ( 0 );
+			self_status_set ( SELF_STATUS_NULL );
 			// All state starts at 0, so nothing is shown until the INIT directive has run.
-			article_seq_set ( 0 );
-			sound_seq_set ( 0 );
-			directive_set ( 0 );
-			directive_time_set ( 0 );
+			article_seq_set ( ARTICLE_SEQ_NULL );
+			sound_seq_set ( SOUND_SEQ_NULL );
+			directive_set ( DIRECTIVE_NULL );
+			directive_time_set ( DIRECTIVE_TIME_ZERO );
 		}//XRegCaption
 
 		public void directive_time_run(  ) {
@@ -58,23 +58,23 @@ namespace Pair_ELNERO
 			int       directive_time  = directive_time_get();
 			directive_time++;
 			// When idle, the article is cleared every tick. Only the saved last article survives.
-			if ( directive == 0 ) {
+			if ( directive == DIRECTIVE_NULL ) {
 				article_seq  = 0;
-				sound_seq    = 0;
+				sound_seq    = SOUND_SEQ_NULL;
 			}//DIRECTIVE_INIT
 			// The directive switches run one after another. A directive set by an earlier block
 			// would be handled by a later one on the same tick.
 			switch( directive ) {
 				case DIRECTIVE_INIT: {
 					switch( directive_time ) {
-						case 0:
-						case 1:
+						case DIRECTIVE_TIME_ZERO:
+						case DIRECTIVE_TIME_START:
 							self_status    = SELF_STATUS_INIT;
 							article_seq    = LITERAL_SEQ_01;
-							sound_seq      = 0;
+							sound_seq      = SOUND_SEQ_NULL;
 							last_article_seq_set( article_seq );
-							directive      = 0;
-							directive_time = 0;
+							directive      = DIRECTIVE_NULL;
+							directive_time = DIRECTIVE_TIME_ZERO;
 							break;
 
 						default :
@@ -90,15 +90,15 @@ namespace Pair_ELNERO
 			switch( directive ) {
 				case DIRECTIVE_RECOVER_LAST_ARTICLE: {
 					switch( directive_time ) {
-						case 0:
-						case 1:
+						case DIRECTIVE_TIME_ZERO:
+						case DIRECTIVE_TIME_START:
 							// Restores the article from the copy saved at INIT or the last
 							// recover, then returns to idle.
 							article_seq    = last_article_seq_get();
-							sound_seq      = 0;
+							sound_seq      = SOUND_SEQ_NULL;
 							last_article_seq_set( article_seq );
-							directive      = 0;
-							directive_time = 0;
+							directive      = DIRECTIVE_NULL;
+							directive_time = DIRECTIVE_TIME_ZERO;
 							break;
 
 						default :

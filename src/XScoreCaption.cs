@@ -19,11 +19,11 @@ public class XScoreCaption:BLiteral {
 
 		  frame_xy_set(x,y);
 		  frame_wh_set(w,h);
-		  self_status_set(0);
-		  article_seq_set(0);
-		  sound_seq_set(0)  ;
-		  directive_set(0)  ;
-		  directive_time_set(0);
+		  self_status_set(SELF_STATUS_NULL);
+		  article_seq_set(ARTICLE_SEQ_NULL);
+		  sound_seq_set(SOUND_SEQ_NULL)  ;
+		  directive_set(DIRECTIVE_NULL)  ;
+		  directive_time_set(DIRECTIVE_TIME_ZERO);
 	}
 
 
@@ -44,22 +44,22 @@ public class XScoreCaption:BLiteral {
 		directive_time += 1 ;
 
 
-		if (directive == 0){
-		  	seq = 0 ;
-		    	sound_seq =0 ;
+		if (directive == DIRECTIVE_NULL){
+		  	seq = ARTICLE_SEQ_NULL ;
+		    	sound_seq =SOUND_SEQ_NULL ;
 		} 
 
 
 		if(directive == XScoreCaption.DIRECTIVE_INIT){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
-			status =10;
-			seq = 1 ;
-			sound_seq = 0 ;
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
+			status =SELF_STATUS_INIT;
+			seq = LITERAL_SEQ_01 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -67,13 +67,13 @@ public class XScoreCaption:BLiteral {
 		// Brings back the caption saved by DIRECTIVE_INIT, since directive 0 clears it every tick.
 		if (directive == XScoreCaption.DIRECTIVE_RECOVER_LAST_ARTICLE){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			seq = this.last_article_seq_get();
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
