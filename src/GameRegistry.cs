@@ -134,6 +134,8 @@ namespace Pair_ELNERO
                     GameRegistry.OPTION_SOUND_KEY, this.Option_Sound);
             }
 
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyOption);
+
             // Hiscore ////////////////////////////////////////////
             hKeyOption = 0;
             u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyOption, 
@@ -272,6 +274,7 @@ namespace Pair_ELNERO
                 u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
                     GameRegistry.HISCORE_FREE_S6_KEY, this.hiscore_free_s6);
             }
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyOption);
         }
         
         // Update Option to Registry
@@ -293,6 +296,7 @@ namespace Pair_ELNERO
             u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
                 GameRegistry.OPTION_SOUND_KEY, 
                 this.Option_Sound);
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyOption);
         }
         /// <summary>
         /// Writes all twelve high score fields back as they stand, so each field must hold a number
@@ -341,6 +345,7 @@ namespace Pair_ELNERO
             u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                 GameRegistry.HISCORE_FREE_S6_KEY,
                 this.hiscore_free_s6);
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyHiscore);
 
             
         }

@@ -63,6 +63,7 @@ namespace Pair_ELNERO
                 u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyresource,
                     ResRegistry.RES_STYLE_KEY, this.Res_Style);
             }
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyresource);
         }
         
         // Update Data to Registry
@@ -84,6 +85,7 @@ namespace Pair_ELNERO
             u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyresource,
                 ResRegistry.RES_STYLE_KEY, 
                 this.Res_Style);
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyresource);
         }
     }
 }

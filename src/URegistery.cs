@@ -44,6 +44,9 @@ namespace Pair_ELNERO
         [DllImport("coredll.dll", EntryPoint = "RegSetValueExW", SetLastError = true)]
         static extern int RegSetValueEx(uint hKey, string lpValueName, int lpReserved, KeyType lpType, byte[] lpData, int lpcbData);
 
+        [DllImport("coredll.dll", SetLastError = true)]
+        static extern int RegCloseKey(uint hKey);
+
         public URegistery()
         {
 
@@ -72,12 +75,17 @@ namespace Pair_ELNERO
 
         public void LOCAL_MACHINE_RegSetValueEx(uint m_handle,string name,string svalue)
         {
-            KeyType ktype=0;
+            KeyType ktype=KeyType.String;
               // Convert our string value to a series of bytes that we can store in the registry
               byte[] svaluebyte = System.Text.Encoding.Unicode.GetBytes(svalue + '\0');
               int udatalength = svaluebyte.Length;
               RegSetValueEx(m_handle, name, 0, ktype, svaluebyte, udatalength);
 
+        }
+
+        public void LOCAL_MACHINE_RegCloseKey(uint m_handle)
+        {
+            RegCloseKey(m_handle);
         }
 
 

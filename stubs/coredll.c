@@ -1,12 +1,14 @@
 /*
  * Stand-in for Windows CE's core library (coredll.dll), which Mini Pair calls through DllImport and
- * which does not exist off the device. Only the four functions the program calls are here.
+ * which does not exist off the device. Only the five functions the program calls are here.
  *
  * Registry: RegCreateKeyEx, RegQueryValueEx and RegSetValueExW keep keys and values in one plain
  * text file that a person can read and edit. Its path is $COREDLL_REGISTRY, else
  * ~/.coredll_registry. A key is a line "[HKEY_CURRENT_USER\Path\To\Key]", each value under it a
  * line "Name=text". Values are given and answered as UTF-16 strings, as the program stores them,
  * and are kept in the file as UTF-8 text. Key and value names are compared without case.
+ * RegCloseKey only checks the handle: a key's handle stands for its path and is shared by all
+ * who open that path, so there is nothing to release.
  *
  * PlaySound: there is no sound device here. It answers success and writes one line to standard
  * error with the size of the sound it was given.
@@ -248,6 +250,11 @@ int RegSetValueExW(uint32_t hKey, const char *lpValueName, int lpReserved, int d
     free(line);
     free(text);
     return ERROR_SUCCESS;
+}
+
+int RegCloseKey(uint32_t hKey)
+{
+    return handle_path(hKey) ? ERROR_SUCCESS : ERROR_INVALID_HANDLE;
 }
 
 int PlaySound(const unsigned char *pszSound, void *hmod, int fdwSound)
