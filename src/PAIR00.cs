@@ -204,6 +204,12 @@ namespace Pair_ELNERO
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				ugxon.Dispose();
+				ugxoff.dispose();
+				timer_ani.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 		#endregion

@@ -184,6 +184,12 @@ namespace Pair_ELNERO
 		}
 		protected override void Dispose( bool disposing )
 		{
+			if (disposing)
+			{
+				this.ugxon.Dispose();
+				this.ugxoff.dispose();
+				this.timer_ani.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 		/// <summary>

@@ -267,6 +267,7 @@ namespace Pair_ELNERO
 				{
 					this.pair50 = new Pair_ELNERO.PAIR50(this, this.imgresouce, this.artresouce);
 					this.pair50.ShowDialog();
+					this.pair50.Dispose();
 					registery_init();
 				}
 				else
@@ -276,10 +277,12 @@ namespace Pair_ELNERO
 						case 1:
 							this.pair00 = new Pair_ELNERO.PAIR00(this, this.imgresouce, this.artresouce);
 							this.pair00.ShowDialog();
+							this.pair00.Dispose();
 							break;
 						case 2:
 							this.pair10 = new Pair_ELNERO.PAIR10(this, this.imgresouce, this.artresouce);
 							this.pair10.ShowDialog();
+							this.pair10.Dispose();
 							// Cancelling the options screen leaves the current settings and
 							// resources as they are.
 							if(this.pair10.bOK == false)
@@ -299,14 +302,17 @@ namespace Pair_ELNERO
 						case 3:
 							this.pair30 = new Pair_ELNERO.PAIR30(this, this.imgresouce, this.artresouce);
 							this.pair30.ShowDialog();
+							this.pair30.Dispose();
 							break;
 						case 4:
 							this.pair40 = new Pair_ELNERO.PAIR40(this, this.imgresouce, this.artresouce);
 							this.pair40.ShowDialog();
+							this.pair40.Dispose();
 							break;
 						case 5:
 							this.pair50 = new Pair_ELNERO.PAIR50(this, this.imgresouce, this.artresouce);
 							this.pair50.ShowDialog();
+							this.pair50.Dispose();
 							registery_init();
 							break;
 					}

@@ -114,6 +114,11 @@ namespace Pair_ELNERO {
 		}
 
 		protected override void Dispose(bool disposing) {
+			if (disposing) {
+				ugxon.Dispose();
+				ugxoff.dispose();
+				timer_ani.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -179,6 +179,12 @@ namespace Pair_ELNERO
 
 		protected override void Dispose( bool disposing )
 		{
+			if (disposing)
+			{
+				ugxon.Dispose();
+				ugxoff.dispose();
+				timer_ani.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 

@@ -240,6 +240,12 @@ namespace Pair_ELNERO
             return bmp_off;
         }
 
+        public void dispose()
+        {
+            gx_off.Dispose();
+            bmp_off.Dispose();
+        }
+
 
 
 
