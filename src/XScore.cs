@@ -105,10 +105,11 @@ namespace Pair_ELNERO
 							break;
 
 						default :
-						// The step is 100 per tick. For example, from 0 with num_up 300 the ticks
-						// show 100, 200 and 300, then the next tick sets 300 and ends.
+						// The step is 100 per tick, and never past num_up. For example, from 0 with
+						// num_up 250 the ticks show 100, 200 and 250, then the next tick sets 250
+						// and ends.
 						if ( num < num_up_get() ) {
-							num            = num + 100;
+							num            = System.Math.Min( num + 100, num_up_get() );
 							num_unit       = "";
 							sound_seq      = 0;
 						} else  {
