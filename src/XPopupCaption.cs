@@ -114,11 +114,11 @@ public class XPopupCaption:BLiteral {
 
 		  frame_xy_set(x,y);
 		  frame_wh_set(w,h);
-		  self_status_set(0);
-		  article_seq_set(0);
-		  sound_seq_set(0)  ;
-		  directive_set(0)  ;
-		  directive_time_set(0);
+		  self_status_set(SELF_STATUS_NULL);
+		  article_seq_set(ARTICLE_SEQ_NULL);
+		  sound_seq_set(SOUND_SEQ_NULL)  ;
+		  directive_set(DIRECTIVE_NULL)  ;
+		  directive_time_set(DIRECTIVE_TIME_ZERO);
 	}
 
 
@@ -147,31 +147,31 @@ public class XPopupCaption:BLiteral {
 
 		// No directive clears the caption each tick; a shown caption lasts one tick unless it is
 		// re-sent or recovered.
-		if (directive == 0){
-		  	seq = 0 ;
-		    	sound_seq =0 ;
+		if (directive == DIRECTIVE_NULL){
+		  	seq = ARTICLE_SEQ_NULL ;
+		    	sound_seq =SOUND_SEQ_NULL ;
 		} 
 
 
 		if(directive == XPopupCaption.DIRECTIVE_INIT){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_INIT;
 			seq = XPopupCaption.LITERAL_SEQ_01;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			// Each handler records its caption here; DIRECTIVE_RECOVER_LAST_ARTICLE reads it back.
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_TITLEINFO){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			// Set titleinfo before sending this directive; it is read only at the moment the
 			// directive acts.
@@ -180,10 +180,10 @@ public class XPopupCaption:BLiteral {
 			}else{
 			   seq = XPopupCaption.LITERAL_SEQ_02;
 			}
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -191,8 +191,8 @@ public class XPopupCaption:BLiteral {
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_MODE ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			// Set mode before sending this directive; it is read only when the directive acts.
 			if (this.mode_get() == XPopupCaption.MODE_A){
@@ -200,10 +200,10 @@ public class XPopupCaption:BLiteral {
 			} else {
 			   seq = XPopupCaption.LITERAL_SEQ_04;
 			}
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -211,28 +211,28 @@ public class XPopupCaption:BLiteral {
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_MODECAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_05;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_LEVELCAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_06;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -241,42 +241,42 @@ public class XPopupCaption:BLiteral {
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_ELASPETIMECAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_07;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_HITRATECAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_08;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_COMBOHITRATECAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_09;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -284,14 +284,14 @@ public class XPopupCaption:BLiteral {
 
 		if(directive == XPopupCaption.DIRECTIVE_SHOW_EXTRABONUSCAPTION ){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			status =XPopupCaption.SELF_STATUS_SHOW;
 			    seq = XPopupCaption.LITERAL_SEQ_10;
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
@@ -304,13 +304,13 @@ public class XPopupCaption:BLiteral {
 		// DIRECTIVE_SHOW_EXTRABONUSCAPTION.
 		if (directive == XPopupCaption.DIRECTIVE_RECOVER_LAST_ARTICLE){
 		  switch (directive_time){
-		    case 0:
-		    case 1:
+		    case DIRECTIVE_TIME_ZERO:
+		    case DIRECTIVE_TIME_START:
 			seq = this.last_article_seq_get();
-			sound_seq = 0 ;
+			sound_seq = SOUND_SEQ_NULL ;
 			this.last_article_seq_set(seq);
-			directive = 0;
-			directive_time = 0;
+			directive = DIRECTIVE_NULL;
+			directive_time = DIRECTIVE_TIME_ZERO;
 			break;
 		  }
 		}
