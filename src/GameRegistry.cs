@@ -137,144 +137,144 @@ namespace Pair_ELNERO
             u_registry.LOCAL_MACHINE_RegCloseKey(hKeyOption);
 
             // Hiscore ////////////////////////////////////////////
-            hKeyOption = 0;
-            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyOption, 
+            uint hKeyHiscore = 0;
+            u_registry.LOCAL_MACHINE_RegCreateKeyEx(ref hKeyHiscore, 
                 GameRegistry.SUBKEYPATH_HISCORE);
 
             // ARCADE_S1
             this.hiscore_arcade_s1 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S1_KEY, ref this.hiscore_arcade_s1);
             // Arcade defaults rise by 3000 per level: 3000, 6000, 9000, 12000, 15000, 18000.
             if (this.hiscore_arcade_s1 == "" ) 
             {
                 this.hiscore_arcade_s1 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S1_KEY, this.hiscore_arcade_s1);
             }
 
             // ARCADE_S2
             this.hiscore_arcade_s2 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S2_KEY, ref this.hiscore_arcade_s2);
             if (this.hiscore_arcade_s2 == "" ) 
             {
                 this.hiscore_arcade_s2 = "6000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S2_KEY, this.hiscore_arcade_s2);
             }
 
             // ARCADE_S3
             this.hiscore_arcade_s3 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S3_KEY, ref this.hiscore_arcade_s3);
             if (this.hiscore_arcade_s3 == "" ) 
             {
                 this.hiscore_arcade_s3 = "9000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S3_KEY, this.hiscore_arcade_s3);
             }
 
             // ARCADE_S4
             this.hiscore_arcade_s4 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S4_KEY, ref this.hiscore_arcade_s4);
             if (this.hiscore_arcade_s4 == "" ) 
             {
                 this.hiscore_arcade_s4 = "12000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S4_KEY, this.hiscore_arcade_s4);
             }
 
             // ARCADE_S5
             this.hiscore_arcade_s5 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S5_KEY, ref this.hiscore_arcade_s5);
             if (this.hiscore_arcade_s5 == "" ) 
             {
                 this.hiscore_arcade_s5 = "15000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S5_KEY, this.hiscore_arcade_s5);
             }
 
             // ARCADE_S6
             this.hiscore_arcade_s6 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_ARCADE_S6_KEY, ref this.hiscore_arcade_s6);
             if (this.hiscore_arcade_s6 == "" ) 
             {
                 this.hiscore_arcade_s6 = "18000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_ARCADE_S6_KEY, this.hiscore_arcade_s6);
             }
 
             // FREE_S1
             this.hiscore_free_s1 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S1_KEY, ref this.hiscore_free_s1);
             // Free mode defaults are 3000 for every level.
             if (this.hiscore_free_s1 == "" ) 
             {
                 this.hiscore_free_s1 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S1_KEY, this.hiscore_free_s1);
             }
 
             // FREE_S2
             this.hiscore_free_s2 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S2_KEY, ref this.hiscore_free_s2);
             if (this.hiscore_free_s2 == "" ) 
             {
                 this.hiscore_free_s2 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S2_KEY, this.hiscore_free_s2);
             }
 
             // FREE_S3
             this.hiscore_free_s3 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S3_KEY, ref this.hiscore_free_s3);
             if (this.hiscore_free_s3 == "" ) 
             {
                 this.hiscore_free_s3 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S3_KEY, this.hiscore_free_s3);
             }
 
             // FREE_S4
             this.hiscore_free_s4 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S4_KEY, ref this.hiscore_free_s4);
             if (this.hiscore_free_s4 == "" ) 
             {
                 this.hiscore_free_s4 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S4_KEY, this.hiscore_free_s4);
             }
 
             // FREE_S5
             this.hiscore_free_s5 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S5_KEY, ref this.hiscore_free_s5);
             if (this.hiscore_free_s5 == "" ) 
             {
                 this.hiscore_free_s5 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S5_KEY, this.hiscore_free_s5);
             }
 
             // FREE_S6
             this.hiscore_free_s6 = "" ;
-            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyOption, 
+            u_registry.LOCAL_MACHINE_RegQueryValueEx(hKeyHiscore, 
                 GameRegistry.HISCORE_FREE_S6_KEY, ref this.hiscore_free_s6);
             if (this.hiscore_free_s6 == "" ) 
             {
                 this.hiscore_free_s6 = "3000";
-                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyOption,
+                u_registry.LOCAL_MACHINE_RegSetValueEx(hKeyHiscore,
                     GameRegistry.HISCORE_FREE_S6_KEY, this.hiscore_free_s6);
             }
-            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyOption);
+            u_registry.LOCAL_MACHINE_RegCloseKey(hKeyHiscore);
         }
         
         // Update Option to Registry
