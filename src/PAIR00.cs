@@ -625,18 +625,12 @@ namespace Pair_ELNERO
 					{
 						xpad[xaim.aim_at_xpad_get()].directive_receive(XPad.DIRECTIVE_OPEN);
 						xunit[xaim.aim_at_xpad_get()].directive_receive(XUnit.DIRECTIVE_OPEN);
-						int val;
 
 						// aim_open_xpad counts pads open in the current turn, for the close rule.
 						// aim_open_total counts every open in the level and is the divisor of the
 						// hit rate.
-						val = xaim.aim_open_xpad_get() ;
-						val += 1;
-						xaim.aim_open_xpad_set(val);
-
-						val = xaim.aim_open_total_get() ;
-						val += 1;
-						xaim.aim_open_total_set(val);
+						xaim.aim_open_xpad_set(xaim.aim_open_xpad_get() + 1);
+						xaim.aim_open_total_set(xaim.aim_open_total_get() + 1);
 					}
 					break;
 

@@ -107,7 +107,6 @@ namespace Pair_ELNERO {
 			int tmpsound;
 			int tmpdirective;
 			int tmpdirectivetime;
-			long tmpelapsed;
 			tmpstatus = this.self_status_get();
 			tmpimage = this.image_seq_get();
 			tmpsound = this.sound_seq_get();
@@ -260,9 +259,7 @@ namespace Pair_ELNERO {
 			this.sound_seq_set(tmpsound);
 			this.directive_set(tmpdirective);
 			this.directive_time_set(tmpdirectivetime);
-			tmpelapsed = this.elapsed_time_get();
-			tmpelapsed++;
-			this.elapsed_time_set(tmpelapsed);
+			this.elapsed_time_set(this.elapsed_time_get() + 1);
 		}
 		
 		/// <summary>
