@@ -751,16 +751,16 @@ namespace Pair_ELNERO
 						// pad directive 31 in place of 30 and add one effect each: 19 doubles the
 						// score multiplier, 20 raises the open limit to 4, and 21 sends directive
 						// 40 to the time band.
-						if(xunit[i].image_alloc_get() == 19)
+						if(xunit[i].image_alloc_get() == XUnit.XUNIT_BOUNS_B)
 						{
-							xscore.num_up_times_set(2);
+							xscore.num_up_times_set(XScore.NUM_UP_TIMES_02);
 							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
 							xunit[j].directive_receive(XUnit.DIRECTIVE_FINISH);
 							xpad[i].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
 							xpad[j].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
 							xbonustip_m.directive_receive(XBonusTip.DIRECTIVE_SHOW_01);
 						}
-						if(xunit[i].image_alloc_get() == 20)
+						if(xunit[i].image_alloc_get() == XUnit.XUNIT_BOUNS_S)
 						{
 							xaim.aim_open_max_set(XAim.AIM_OPEN_MAX_B);
 							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
@@ -769,7 +769,7 @@ namespace Pair_ELNERO
 							xpad[j].directive_receive(XPad.DIRECTIVE_FINISH_BONUS);
 							xbonustip_s.directive_receive(XBonusTip.DIRECTIVE_SHOW_02);
 						}
-						if(xunit[i].image_alloc_get() == 21)
+						if(xunit[i].image_alloc_get() == XUnit.XUNIT_BOUNS_T)
 						{
 							xtimeband_front.directive_receive(XTimeBand.DIRECTIVE_GROWUP);
 							xunit[i].directive_receive(XUnit.DIRECTIVE_FINISH);
@@ -781,8 +781,8 @@ namespace Pair_ELNERO
 						// (1, 15) is the combo tip's start frame. It moves to the first matched
 						// pad only once. After that, later matches only update the second frame
 						// point.
-						if(xaimtip.frame_x_get() == 1){xaimtip.frame_x_set(xpad[i].frame_x_get());}
-						if(xaimtip.frame_y_get() == 15){xaimtip.frame_y_set(xpad[i].frame_y_get());}
+						if(xaimtip.frame_x_get() == XAimTip.XAIMTIP_FRAME_X_INIT){xaimtip.frame_x_set(xpad[i].frame_x_get());}
+						if(xaimtip.frame_y_get() == XAimTip.XAIMTIP_FRAME_Y_INIT){xaimtip.frame_y_set(xpad[i].frame_y_get());}
 						xaimtip.frame_x2_set(xpad[i].frame_x_get());
 						xaimtip.frame_y2_set(xpad[i].frame_y_get());
 
